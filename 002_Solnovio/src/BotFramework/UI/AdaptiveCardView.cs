@@ -1,0 +1,16 @@
+namespace BotFramework.UI;
+
+using Xamarin.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+using AdaptiveCards;
+using AdaptiveCards.Rendering;
+
+
+public class AdaptiveCardView : CardView {
+	public AdaptiveCardView() {
+		// Adaptive cards start on black, unlike the sign-in and thumbnail views.
+		this.BackgroundColor = Color.Black;
+    }
+}

@@ -1,0 +1,20 @@
+using SolnoVio.Services.RestApi;
+using SolnoVio.ViewModels;
+using SimpleAuth.Shared.RestClient.Models;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SolnoVio.CellViews
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class OutgoingMediaViewCell : ViewCell
+    {
+        public OutgoingMediaViewCell()
+        {
+            // Builds the compiled XAML layout; the date label and image bind to Message on
+            // BindingContext.
+            InitializeComponent();
+
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SolnoVio.Interfaces
+{
+    /// <summary>
+    /// Gives the installed app's version string.
+    /// </summary>
+    public interface IAppVersionProvider
+    {
+        string AppVersion { get; }
+    }
+}
