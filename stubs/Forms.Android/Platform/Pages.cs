@@ -1,0 +1,50 @@
+// Stand-in of what Xamarin.Forms' Android renderers do for pages: the page on screen is enabled
+// for the platform and gets Appearing; a page that leaves the screen gets Disappearing.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public static class Pages
+    {
+        static List<Page> shown = new List<Page>();
+
+        /// <summary>The pages on screen, outermost first: containers, then the page they show.</summary>
+        public static List<Page> OnScreen(Page root)
+        {
+            var chain = new List<Page>();
+            for (var page = root; page != null;)
+            {
+                chain.Add(page);
+                switch (page)
+                {
+                    case FlyoutPage flyout:
+                        if (flyout.IsPresented) chain.Add(flyout.Flyout);
+                        page = flyout.Detail;
+                        break;
+                    case IPageContainer<Page> container:
+                        page = container.CurrentPage;
+                        break;
+                    default:
+                        page = null;
+                        break;
+                }
+            }
+            return chain;
+        }
+
+        /// <summary>Brings Appearing/Disappearing in step with what is on screen now.</summary>
+        public static void Sync()
+        {
+            var now = OnScreen(Application.Current?.MainPage).Where(p => p != null).ToList();
+            foreach (var gone in shown.Where(p => !now.Contains(p)).Reverse())
+                gone.SendDisappearing();
+            foreach (var page in now.Where(p => !shown.Contains(p)))
+            {
+                page.IsPlatformEnabled = true;
+                page.SendAppearing();
+            }
+            shown = now;
+        }
+    }
+}
