@@ -46,6 +46,7 @@ namespace Rg.Plugins.Popup.Services
                 return Device.InvokeOnMainThreadAsync(() =>
                 {
                     page.Parent = Application.Current;
+                    page.IsPlatformEnabled = true;
                     page.SendAppearing();
                 });
             }
