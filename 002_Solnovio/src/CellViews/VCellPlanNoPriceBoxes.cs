@@ -45,7 +45,7 @@ namespace SolnoVio.CellViews
                 HorizontalOptions = LayoutOptions.Center
                 
             };
-            diamendLetter.SetBinding(Image.SourceProperty,nameof(Plan.ImageSource));
+            diamendLetter.SetBinding(Image.SourceProperty,nameof(ViewModels.Plans.VMSlidePlan.ImageSource));
             // The binding context is forwarded from the image so the cell reacts when the image's
             // context changes.
             diamendLetter.BindingContextChanged += (sender,i)=> OnBindingContextChanged();
@@ -68,7 +68,7 @@ namespace SolnoVio.CellViews
                 HorizontalTextAlignment = TextAlignment.Center
             };
 
-            title.SetBinding(Label.TextProperty, nameof(Plan.TypePlan));
+            title.SetBinding(Label.TextProperty, nameof(ViewModels.Plans.VMSlidePlan.TypePlan));
             var subtitle = new Label()
             {
                 TextColor = ColorManager.UXPurple,

@@ -354,6 +354,7 @@ namespace SolnoVio.Helpers
         public static readonly string bitrixImageToken = $"{bitrixHost}rest/1/<BITRIX_WEBHOOK_TOKEN>/disk.folder.uploadFile?id=1213";
         public static readonly string DentistPhone = "5555550100";
         public static readonly string DrugStorePhone = "5555550101";
+        public static readonly string SolnoVioLogo = "SolnoVio.Images.logo.png";
 
         public static readonly string createTwilioRoom = $"{Environment}media-channels";
         public static readonly string deleteTwilioRoom = $"{Environment}media-channels/{{0}}";

@@ -38,5 +38,11 @@ namespace SolnoVio.Helpers
             // setter runs on a worker thread.
             Device.BeginInvokeOnMainThread(() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)));
         }
+
+        public void SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            field = value;
+            OnPropertyChanged(propertyName);
+        }
     }
 }

@@ -2,8 +2,13 @@ using Xamarin.Forms;
 
 namespace SolnoVio.Implementations
 {
-    public class BuilderExtension
+    public static class BuilderExtension
     {
+        public static void Grid_AddRows(this Grid grid, float height = 0, int num = 1) => Grid_AddRows(height, num, grid);
+        public static void Grid_AddRows(this Grid grid, int[] data) => Grid_AddRows(data, grid);
+        public static void Grid_AddColums(this Grid grid, int[] data) => Grid_AddColums(data, grid);
+        public static void Grid_AddColums(this Grid grid, float width, int num = 1) => Grid_AddColums(width, num, grid);
+
         /// <summary>
         /// Adds num rows of the given height. A height of zero or less gives Auto rows, and num of
         /// zero or less adds none.

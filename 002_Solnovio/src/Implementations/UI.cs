@@ -576,7 +576,7 @@ namespace SolnoVio.Implementations
         /// Date field shown as day/month/year. The TwoWay binding writes a picked date back to the
         /// source.
         /// </summary>
-        public static StackLayout CreateCustomDatePicker(string title, string binding, bool required)
+        public static StackLayout CreateCustomDatePicker(string title, string binding, bool required = false)
         {
             var mainCustomEntry = new StackLayout { Orientation = StackOrientation.Vertical, Padding = new Thickness(0, 5, 0, 0), HorizontalOptions = LayoutOptions.FillAndExpand, Spacing = 0 };
             var stkTitle = new StackLayout { HorizontalOptions = LayoutOptions.StartAndExpand, Orientation = StackOrientation.Horizontal, Padding = 0, Spacing = 3 };
@@ -613,7 +613,7 @@ namespace SolnoVio.Implementations
         /// <summary>
         /// Dropdown: itembinder supplies the list, and indexbinder holds the selected position.
         /// </summary>
-        public static StackLayout CreateCustomPickerDown(string title, string itembinder, string indexbinder,bool required)
+        public static StackLayout CreateCustomPickerDown(string title, string itembinder, string indexbinder,bool required = false)
         {
             var mainCustomEntry = new StackLayout { Orientation = StackOrientation.Vertical, Padding = new Thickness(0, 5, 0, 0), HorizontalOptions = LayoutOptions.FillAndExpand, Spacing = 0 };
             var stkTitle = new StackLayout

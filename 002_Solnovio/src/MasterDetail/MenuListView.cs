@@ -11,7 +11,7 @@ namespace SolnoVio.MasterDetail
     public MenuListView()
     {
       BindingContext = new VMMenuListView();
-      SetBinding(ItemsSourceProperty, "MenuListData");
+      this.SetBinding(ItemsSourceProperty, "MenuListData");
 
       DataTemplate cell = new DataTemplate (typeof(MenuCellAfter));
       ItemTemplate = cell;

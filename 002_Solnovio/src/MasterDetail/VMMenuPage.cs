@@ -36,6 +36,7 @@ namespace SolnoVio.MasterDetail
         }
 
         #region IMAGE USER MENU
+        Color imgUserBorderColor;
         public const string ImgUserBorderColorPropertyName = "ImgUserBorderColor";
         /// <summary>
         /// Setters only store the value and raise no change notification. Bindings refresh only

@@ -94,6 +94,7 @@ namespace SolnoVio.ViewModels
             }
         }
 
+        Color colorSi;
         /// <summary>
         /// Exactly one of ColorSi and ColorNo is purple at a time. LoadDefault starts with "No"
         /// selected.
@@ -111,6 +112,7 @@ namespace SolnoVio.ViewModels
             }
         }
 
+        Color colorNo;
         public const string ColorNoPropertyName = "ColorNo";
         public Color ColorNo
         {

@@ -1111,9 +1111,9 @@ namespace SolnoVio.ViewModels
                     // Convert.ToInt32 returns 0 for a null serviceId and throws on non-numeric
                     // text.
                     CalificacionWindow =
-                    new CalificaDialog(Navigation: Navigation,
+                    new CalificaDialog(navigation: Navigation,
                                        serviceId: Convert.ToInt32(Session.CurrentUser.serviceId),
-                                       statusds: this,title: "Tu opinión nos importa",question: "¿Que tan satisfactoria fue tu llamada?",membershipid: Session.CurrentUser.membresiaId);
+                                       previousStatus: this,title: "Tu opinión nos importa",descripcion: "¿Que tan satisfactoria fue tu llamada?",membresiaId: Session.CurrentUser.membresiaId);
 
                     await PopupNavigation.Instance.PushAsync(CalificacionWindow);
                 }

@@ -103,6 +103,7 @@ namespace SolnoVio.ViewModels
             }
         }
 
+        Color colorSi;
         public const string ColorSiPropertyName = "ColorSi";
         public Color ColorSi
         {
@@ -116,6 +117,7 @@ namespace SolnoVio.ViewModels
             }
         }
 
+        Color colorNo;
         public const string ColorNoPropertyName = "ColorNo";
         public Color ColorNo
         {

@@ -692,7 +692,7 @@ namespace SolnoVio.Pages.Tabbed
             };
             slUpgrade.Children.Add(lblSub);
 
-            var optPrograms = Implementations.UI.CreateCustomOptions("Ver programas y promociones", "CommandGotoPlans", ColorManager.UXBlueLight, 44, singleLine: false);
+            var optPrograms = Implementations.UI.CreateCustomOptions("Ver programas y promociones", "CommandGotoPlans", ColorManager.UXBlueLight, 44, medium: false);
             optPrograms.Padding = new Thickness(80, 10);
             optPrograms.Margin = 0;
             slUpgrade.Children.Add(optPrograms);

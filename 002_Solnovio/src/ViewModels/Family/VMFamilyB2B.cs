@@ -143,7 +143,7 @@ namespace SolnoVio.ViewModels.Family
                      user.userToBuy.nombre,
                      user.userToBuy.apPaterno,
                      user.userToBuy.apMaterno != null ? user.userToBuy.apMaterno : "",
-                     "1900-01-01T00:00:00"
+                     "1900-01-01T00:00:00", null, null
                     );
                             if (saveUserResponse.success)
                             {

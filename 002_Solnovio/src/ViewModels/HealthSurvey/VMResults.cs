@@ -77,6 +77,7 @@ namespace SolnoVio.ViewModels.HealthSurvey
 
         }
 
+        Color colorTitleWeight;
         public Color ColorTitleWeight {
             get { return colorTitleWeight;}
             set { colorTitleWeight = value;}

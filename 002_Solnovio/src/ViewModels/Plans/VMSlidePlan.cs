@@ -92,24 +92,32 @@ namespace SolnoVio.ViewModels.Plans
         public const string Subtitle2PropertyName = "Subtitle2";
         public string Subtitle2 { get { return subtitle2; } set { subtitle2 = value; OnPropertyChanged(Subtitle2PropertyName); } }
 
+        Color monthsColor;
         public Color MonthsColor { get { return monthsColor; } set { monthsColor = value; OnPropertyChanged(MonthsColorPropertyName); } }
         public const string MonthsColorPropertyName = "MonthsColor";
 
+        Color backGroundColorMainDeferred;
         public Color BackGroundColorMainDeferred { get { return backGroundColorMainDeferred; } set { backGroundColorMainDeferred = value; OnPropertyChanged(BackGroundColorMainDeferredPropertyName); } }
+        Color backGroundColorMainCash;
         public Color BackGroundColorMainCash { get { return backGroundColorMainCash; } set { backGroundColorMainCash = value; OnPropertyChanged(BackGroundColorMainCashPropertyName); } }
         public const string BackGroundColorMainDeferredPropertyName = "BackGroundColorMainDeferred";
         public const string BackGroundColorMainCashPropertyName = "BackGroundColorMainCash";
 
         public const string TextColorDeferredPropertyName = "TextColorDeferred";
         public const string TextColorCashPropertyName = "TextColorCash";
+        Color textColorDeferred;
         public Color TextColorDeferred { get { return textColorDeferred; } set { textColorDeferred = value; OnPropertyChanged(TextColorDeferredPropertyName); } }
+        Color textColorCash;
         public Color TextColorCash { get { return textColorCash; } set { textColorCash = value; OnPropertyChanged(TextColorCashPropertyName); } }
 
         public const string LineColorDeferredPropertyName = "LineColorDeferred";
         public const string LineColorCashPropertyName = "LineColorCash";
+        Color lineColorDeferred;
         public Color LineColorDeferred { get { return lineColorDeferred; } set { lineColorDeferred = value; OnPropertyChanged(LineColorDeferredPropertyName); } }
+        Color lineColorCash;
         public Color LineColorCash { get { return lineColorCash; } set { lineColorCash = value; OnPropertyChanged(LineColorCashPropertyName); } }
 
+        Color backGroundColorSecond;
         public Color BackGroundColorSecond { get { return backGroundColorSecond; } set { backGroundColorSecond = value; OnPropertyChanged(BackGroundColorSecondPropertyName); } }
         public const string BackGroundColorSecondPropertyName = "BackGroundColorSecond";
 
