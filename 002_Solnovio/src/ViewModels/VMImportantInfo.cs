@@ -179,7 +179,7 @@ namespace SolnoVio.ViewModels
                 OperResult<JObject> operp = await operServices.AssignProtocol(request);
                 if (operp.success)
                 {
-                    Melveto.Session.CurrentUser.protocol = new Protocol
+                    Melveto.Session.CurrentUser.protocol = new Models.Protocol
                     {
                         monitoringPlanId = (String)operp.data["monitoringPlanId"],
                         nombre = (String)operp.data["nombre"]
@@ -188,7 +188,7 @@ namespace SolnoVio.ViewModels
                 else
                 {
                     // A fixed fallback plan is stored, so SetProtocol below always has an id.
-                    Melveto.Session.CurrentUser.protocol = new Protocol
+                    Melveto.Session.CurrentUser.protocol = new Models.Protocol
                     {
                         monitoringPlanId = "105",
                         nombre = "Default"

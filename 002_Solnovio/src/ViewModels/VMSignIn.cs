@@ -151,7 +151,7 @@ namespace SolnoVio.ViewModels
                     var protocolResponse = await operServices.GetProtocol();
                     if (protocolResponse.data != null)
                     {
-                        User.protocol = new Protocol()
+                        User.protocol = new Models.Protocol()
                         {
                             monitoringPlanId = (string)protocolResponse.data["monitoringPlanId"],
                             nombre = (string)protocolResponse.data["nombre"]
@@ -617,7 +617,7 @@ namespace SolnoVio.ViewModels
                 var protocolResponse = await operServices.GetProtocol();
                 if (protocolResponse.data != null)
                 {
-                    user.protocol = new Protocol()
+                    user.protocol = new Models.Protocol()
                     {
                         monitoringPlanId = (string)protocolResponse.data["monitoringPlanId"],
                         nombre = (string)protocolResponse.data["nombre"]
@@ -758,7 +758,7 @@ namespace SolnoVio.ViewModels
                 var protoResult = await operServices.AssignProtocol(protocoldata);
                 if (protoResult.success)
                 {
-                    Melveto.Session.CurrentUser.protocol = new Protocol()
+                    Melveto.Session.CurrentUser.protocol = new Models.Protocol()
                     {
                         monitoringPlanId = (string)protoResult.data["monitoringPlanId"],
                         nombre = (string)protoResult.data["nombre"]
@@ -852,7 +852,7 @@ namespace SolnoVio.ViewModels
                     var protocolResponse = await operServices.GetProtocol();
                     if (protocolResponse.data != null)
                     {
-                        User.protocol = new Protocol()
+                        User.protocol = new Models.Protocol()
                         {
                             monitoringPlanId = (string)protocolResponse.data["monitoringPlanId"],
                             nombre = (string)protocolResponse.data["nombre"]
