@@ -133,7 +133,7 @@ namespace SolnoVio.ViewModels
 
                 if (!string.IsNullOrEmpty(User.membresiaId) && !User.membresiaId.Equals("NULL"))
                 {
-                    OperResult<Membership> getResult1 = await operServices.getMembershipDetail(User.membresiaId);
+                    OperResult<Models.Membership> getResult1 = await operServices.getMembershipDetail(User.membresiaId);
                     if (getResult1.data != null)
                     {
                         User.tipoMembresia = getResult1.data.tipoMembresia;
