@@ -4,8 +4,6 @@ using Xamarin.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using AdaptiveCards;
-using AdaptiveCards.Rendering;
 
 
 public class AdaptiveCardView : CardView {

@@ -1,0 +1,8 @@
+namespace BotFramework;
+
+using Newtonsoft.Json;
+
+public class IdClass {
+	[JsonProperty("id")]
+	public string? Id { get; set; }
+}
