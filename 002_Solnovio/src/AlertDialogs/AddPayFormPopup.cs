@@ -2,7 +2,6 @@ using SolnoVio.Helpers;
 using SolnoVio.Implementations;
 using SolnoVio.Models;
 using SolnoVio.Pages.Benefits;
-using SolnoVio.Pages.FamilyGroups;
 using SolnoVio.Pages.Payments;
 using SolnoVio.ViewModels.Payments;
 using Rg.Plugins.Popup.Pages;

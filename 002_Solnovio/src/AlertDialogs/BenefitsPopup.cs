@@ -3,10 +3,8 @@ using SolnoVio.Helpers;
 using SolnoVio.Implementations;
 using SolnoVio.Models;
 using SolnoVio.Pages.Benefits;
-using SolnoVio.Pages.FamilyGroups;
 using SolnoVio.Pages.Payments;
 using SolnoVio.Pages.Profile;
-using SolnoVio.ViewModels.Profile;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 

@@ -1,5 +1,4 @@
 using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using SolnoVio.Helpers;
 using SolnoVio.Implementations;

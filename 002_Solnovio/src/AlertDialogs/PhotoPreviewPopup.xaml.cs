@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using SolnoVio.ViewModels.Chat;
 using Plugin.Media.Abstractions;
 using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

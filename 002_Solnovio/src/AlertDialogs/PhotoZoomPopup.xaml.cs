@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using SolnoVio.Interfaces;
 using SolnoVio.ViewModels.Chat;

@@ -1,6 +1,4 @@
-using SolnoVio.Services.RestApi;
 using SolnoVio.ViewModels;
-using SimpleAuth.Shared.RestClient.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

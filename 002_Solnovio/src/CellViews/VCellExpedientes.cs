@@ -4,7 +4,6 @@ using SolnoVio.Models;
 using Xamarin.Forms;
 using SolnoVio.Implementations;
 using SolnoVio.Helpers;
-using SolnoVio.Controllers;
 using SolnoVio.Pages;
 
 namespace SolnoVio.CellViews

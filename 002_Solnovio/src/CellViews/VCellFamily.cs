@@ -2,7 +2,6 @@ using SolnoVio.Models;
 using SolnoVio.Helpers;
 using SolnoVio.Implementations;
 using Xamarin.Forms;
-using SolnoVio.Controllers;
 
 namespace SolnoVio.CellViews
 {

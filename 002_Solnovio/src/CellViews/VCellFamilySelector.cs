@@ -3,7 +3,6 @@ using SolnoVio.Models;
 using Xamarin.Forms;
 using SolnoVio.Helpers;
 using SolnoVio.Implementations;
-using SolnoVio.Controllers;
 
 namespace SolnoVio.CellViews
 {

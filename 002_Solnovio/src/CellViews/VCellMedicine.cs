@@ -1,7 +1,6 @@
 using System;
 using SolnoVio.Models;
 using Xamarin.Forms;
-using SolnoVio.Controllers;
 using SolnoVio.Implementations;
 using SolnoVio.Helpers;
 

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using SolnoVio.Pages;
 using SolnoVio.Models;
 using SolnoVio.Helpers;
-using SolnoVio.Controllers;
 using SolnoVio.Implementations;
 
 namespace SolnoVio.CellViews

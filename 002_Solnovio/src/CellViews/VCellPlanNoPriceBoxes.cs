@@ -2,7 +2,6 @@ using FFImageLoading.Forms;
 using SolnoVio.Helpers;
 using SolnoVio.Implementations;
 using SolnoVio.Models;
-using SolnoVio.Resources;
 using SolnoVio.ViewModels;
 using System;
 using System.Collections.Generic;

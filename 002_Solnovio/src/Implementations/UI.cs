@@ -3,9 +3,7 @@ using System.Runtime.CompilerServices;
 using Plugin.Media.Abstractions;
 using Xamarin.Forms;
 using SolnoVio.Components;
-using SolnoVio.Enums;
 using System.Text.RegularExpressions;
-using SolnoVio.Auxiliar;
 using SolnoVio.Helpers;
 using System.Collections.Generic;
 

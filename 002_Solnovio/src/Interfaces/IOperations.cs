@@ -1,13 +1,13 @@
 using Acr.UserDialogs;
 using SolnoVio.Models;
 using SolnoVio.Models.Consultation;
+using User = SolnoVio.Models.User;
 using Microsoft.AppCenter.Analytics;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Plugin.Geolocator.Abstractions;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
-using SimpleAuth;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,3 @@
-using SimpleAuth;
 using System.Threading.Tasks;
 
 namespace SolnoVio.Interfaces

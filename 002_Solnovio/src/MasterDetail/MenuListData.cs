@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using SolnoVio.Helpers;
-using SolnoVio.Helpers.Melveto;
+using static SolnoVio.Helpers.Melveto;
 using SolnoVio.Models;
 using SolnoVio.Pages.Benefits;
 using SolnoVio.Pages.Consultations;

@@ -2,7 +2,6 @@ using System.Windows.Input;
 using SolnoVio.Helpers;
 using SolnoVio.Interfaces;
 using SolnoVio.Pages.Session;
-using SolnoVio.Services;
 using SolnoVio.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;

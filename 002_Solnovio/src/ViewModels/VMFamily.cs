@@ -13,7 +13,6 @@ using SolnoVio.Pages.Family;
 using SolnoVio.Validations;
 using SolnoVio.Pages.Plans;
 using SolnoVio.Pages.Payments;
-using SolnoVio.Pages.Authentication;
 using Acr.UserDialogs;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
 using SolnoVio.Helpers;
-using SolnoVio.Helpers.Mclub;
+using static SolnoVio.Helpers.Melveto;
 using SolnoVio.Implementations;
 using SolnoVio.Interfaces;
 using SolnoVio.Models;

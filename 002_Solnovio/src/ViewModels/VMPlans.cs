@@ -6,15 +6,11 @@ using System.Windows.Input;
 using Acr.UserDialogs;
 using SolnoVio.Components;
 using Xamarin.Forms;
-using SolnoVio.Pages.AuthAndLogin;
 using SolnoVio.Pages.Plans;
-using SolnoVio.Services;
 using SolnoVio.Models;
 using SolnoVio.Helpers;
 using Newtonsoft.Json.Linq;
 using System.Linq;
-using SolnoVio.ViewModels.Bases;
-using SolnoVio.Platforms;
 using SolnoVio.Implementations;
 using SolnoVio.Interfaces;
 

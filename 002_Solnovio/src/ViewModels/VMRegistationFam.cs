@@ -7,7 +7,7 @@ using SolnoVio.Implementations;
 using Xamarin.Forms;
 using Acr.UserDialogs;
 using Newtonsoft.Json.Linq;
-using SolnoVio.Helpers.Melveto;
+using static SolnoVio.Helpers.Melveto;
 using System.Net.Http;
 using Newtonsoft.Json;
 using SolnoVio.Models;

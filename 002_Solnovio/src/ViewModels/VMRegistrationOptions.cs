@@ -16,7 +16,6 @@ using Plugin.Messaging;
 using Plugin.Media.Abstractions;
 using SolnoVio.Pages.Session;
 using Newtonsoft.Json;
-using SolnoVio.Models.Solnovio;
 using Newtonsoft.Json.Linq;
 using System.IdentityModel.Tokens.Jwt;
 using SolnoVio.Pages.Registry;

@@ -5,7 +5,6 @@ using SolnoVio.Helpers;
 using SolnoVio.Implementations;
 using SolnoVio.Interfaces;
 using SolnoVio.Models;
-using SolnoVio.Resources.Lng;
 using Xamarin.Forms;
 
 namespace SolnoVio.ViewModels

@@ -11,10 +11,8 @@ using SolnoVio.Implementations;
 using SolnoVio.Interfaces;
 using SolnoVio.MasterDetail;
 using SolnoVio.Models;
-using SolnoVio.Pages.Home;
 using SolnoVio.Pages.Registry;
 using SolnoVio.Pages.TwoFactor;
-using SolnoVio.Popups.Warnings;
 using SolnoVio.ViewModels.TwoFactor;
 using SolnoVio.Views;
 using Newtonsoft.Json;
@@ -133,7 +131,7 @@ namespace SolnoVio.ViewModels
 
                 if (!string.IsNullOrEmpty(User.membresiaId) && !User.membresiaId.Equals("NULL"))
                 {
-                    OperResult<Membership> getResult1 = await operServices.getMembershipDetail(User.membresiaId);
+                    OperResult<Models.Membership> getResult1 = await operServices.getMembershipDetail(User.membresiaId);
                     if (getResult1.data != null)
                     {
                         User.tipoMembresia = getResult1.data.tipoMembresia;
@@ -151,7 +149,7 @@ namespace SolnoVio.ViewModels
                     var protocolResponse = await operServices.GetProtocol();
                     if (protocolResponse.data != null)
                     {
-                        User.protocol = new Protocol()
+                        User.protocol = new Models.Protocol()
                         {
                             monitoringPlanId = (string)protocolResponse.data["monitoringPlanId"],
                             nombre = (string)protocolResponse.data["nombre"]
@@ -617,7 +615,7 @@ namespace SolnoVio.ViewModels
                 var protocolResponse = await operServices.GetProtocol();
                 if (protocolResponse.data != null)
                 {
-                    user.protocol = new Protocol()
+                    user.protocol = new Models.Protocol()
                     {
                         monitoringPlanId = (string)protocolResponse.data["monitoringPlanId"],
                         nombre = (string)protocolResponse.data["nombre"]
@@ -758,7 +756,7 @@ namespace SolnoVio.ViewModels
                 var protoResult = await operServices.AssignProtocol(protocoldata);
                 if (protoResult.success)
                 {
-                    Melveto.Session.CurrentUser.protocol = new Protocol()
+                    Melveto.Session.CurrentUser.protocol = new Models.Protocol()
                     {
                         monitoringPlanId = (string)protoResult.data["monitoringPlanId"],
                         nombre = (string)protoResult.data["nombre"]
@@ -852,7 +850,7 @@ namespace SolnoVio.ViewModels
                     var protocolResponse = await operServices.GetProtocol();
                     if (protocolResponse.data != null)
                     {
-                        User.protocol = new Protocol()
+                        User.protocol = new Models.Protocol()
                         {
                             monitoringPlanId = (string)protocolResponse.data["monitoringPlanId"],
                             nombre = (string)protocolResponse.data["nombre"]

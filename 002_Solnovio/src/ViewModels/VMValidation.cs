@@ -14,7 +14,6 @@ using SolnoVio.Pages.Session;
 using System.Text.RegularExpressions;
 using Xamarin.Essentials;
 using Newtonsoft.Json;
-using SolnoVio.Models.Solnovio;
 using Newtonsoft.Json.Linq;
 using System.IdentityModel.Tokens.Jwt;
 

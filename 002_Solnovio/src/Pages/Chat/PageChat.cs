@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Action = System.Action;
 using BotFramework;
 using BotFramework.UI;
 using SolnoVio.Components;

@@ -81,7 +81,7 @@ namespace SolnoVio.Pages.Chat
             // Only message rows open anything; other content types ignore the tap.
             switch (item.Type)
             {
-                case ChatContent.ContentType.Message:
+                case ContentType.Message:
                     OnItemSelected(item.Message);
                     break;
                 default:

@@ -1,7 +1,6 @@
 using System;
 using Acr.UserDialogs;
 using SolnoVio.Helpers;
-using SolnoVio.Pages.Shared;
 using SolnoVio.ViewModels;
 using SolnoVio.Implementations;
 using Xamarin.Forms.Maps;

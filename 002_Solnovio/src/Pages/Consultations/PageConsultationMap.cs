@@ -16,7 +16,6 @@ using Acr.UserDialogs;
 using SolnoVio.Models.Consultation;
 using SolnoVio.Models;
 using Newtonsoft.Json;
-using SolnoVio.ViewModels.UI;
 using Position = Plugin.Geolocator.Abstractions.Position;
 
 namespace SolnoVio.Pages.Consultations

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Acr.UserDialogs;
 using SolnoVio.Helpers;
 using SolnoVio.Implementations;
-using SolnoVio.Implementations.Security;
 using SolnoVio.Models;
 using SolnoVio.Models.Consultation;
 using SolnoVio.ViewModels.Consultations;

@@ -4,7 +4,6 @@ using Rg.Plugins.Popup.Services;
 
 using SolnoVio.ViewModels;
 using SolnoVio.Helpers;
-using SolnoVio.Api.DataTables;
 using Acr.UserDialogs;
 using SolnoVio.AlertDialogs;
 using static SolnoVio.Helpers.ColorManager;

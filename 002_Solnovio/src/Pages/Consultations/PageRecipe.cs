@@ -5,10 +5,7 @@ using Xamarin.Forms;
 
 using SolnoVio.Implementations;
 using SolnoVio.Helpers;
-using SolnoVio.Resources;
-using SolnoVio.Models.Person;
 using SolnoVio.Models.Consultation;
-using SolnoVio.Models.Global.Picker;
 using SolnoVio.ViewModels;
 using Acr.UserDialogs;
 

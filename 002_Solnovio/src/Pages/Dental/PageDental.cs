@@ -2,12 +2,10 @@ using System;
 using Acr.UserDialogs;
 using SolnoVio.Helpers;
 using SolnoVio.Pages.Family;
-using SolnoVio.Pages.Onboarding;
 using SolnoVio.Pages.Session;
 using Xamarin.Forms;
 using Rg.Plugins.Popup.Services;
 using SolnoVio.Pages.Tabbed;
-using Plugin.SimpleAudioPlayer.Abstractions;
 using Plugin.Messaging;
 
 namespace SolnoVio.Pages.Dental

@@ -1,4 +1,3 @@
-using SolnoVio.Class;
 using SolnoVio.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using SolnoVio.Class;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Essentials;
 using Xamarin.Forms;

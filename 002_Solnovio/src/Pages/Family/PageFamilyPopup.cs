@@ -321,7 +321,7 @@ namespace SolnoVio.Pages.Family
 
                 if (protRes.data != null)
                 {
-                    Melveto.Session.CurrentUser.protocol = new Protocol()
+                    Melveto.Session.CurrentUser.protocol = new Models.Protocol()
                     {
                         monitoringPlanId = (string)protRes.data["monitoringPlanId"],
                         nombre = (string)protRes.data["nombre"],

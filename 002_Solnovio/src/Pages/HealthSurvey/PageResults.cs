@@ -4,7 +4,6 @@ using System.Net.Http;
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-using AdaptiveCards.Rendering.Xamarin;
 
 using Acr.UserDialogs;
 

@@ -1,11 +1,9 @@
-using AdaptiveCards.Rendering.Forms;
 using Foundation;
 using SolnoVio.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.iOS;
 using Newtonsoft.Json.Linq;
 using SolnoVio.Models;
 using Newtonsoft.Json;

@@ -13,17 +13,14 @@ using Plugin.Media.Abstractions;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 
-using FFImageLoading; 
 
 using SolnoVio.ViewModels;
 using SolnoVio.Models; 
 using SolnoVio.Helpers;
 
 using SolnoVio.Implementations;
-using SolnoVio.Implementations.Cache;
 using SolnoVio.CellViews;
 using SolnoVio.Components;
-using SolnoVio.AppMessages;
 
 using SolnoVio.Pages.Family;
 

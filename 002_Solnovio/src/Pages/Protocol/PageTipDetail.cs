@@ -11,7 +11,6 @@ using Xamarin.Forms.Maps;
 using Plugin.Geolocator;
 using Xamarin.Essentials;
 using XamForms.Controls;
-using SimpleAuth;
 using Plugin.Media;
 using Acr.UserDialogs;
 using Plugin.Media.Abstractions;

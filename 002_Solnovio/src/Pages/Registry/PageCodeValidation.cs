@@ -5,7 +5,6 @@ using SolnoVio.Models;
 using SolnoVio.ViewModels;
 using FFImageLoading.Forms;
 using Xamarin.Forms;
-using Rg.Plugins.Popup.Extensions;
 using System.Windows.Input;
 
 namespace SolnoVio.Pages.Registry

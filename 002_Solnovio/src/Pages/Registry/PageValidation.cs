@@ -7,9 +7,7 @@ using SolnoVio.ViewModels;
 using Plugin.Messaging;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
-using SolnoVio.Services;
 using Newtonsoft.Json;
-using SolnoVio.Utils;
 using Plugin.Media;
 using FFImageLoading.Forms;
 

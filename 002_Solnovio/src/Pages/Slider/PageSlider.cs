@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using PanCardView;
-using PanCardView.Enums;
 using Xamarin.Forms;
 using PanCardView.Controls;
 using Xamarin.Forms.Xaml;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using AdaptiveCards;
 using Acr.UserDialogs;
 using FFImageLoading.Forms;
 using ImageCircle.Forms.Plugin.Abstractions;

@@ -11,12 +11,10 @@ using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.PlatformConfiguration;
 using SolnoVio.Models;
 using SolnoVio.MasterDetail;
-using SolnoVio.Pages.Proto;
 using Plugin.Geolocator;
 using SolnoVio.Components;
 using Plugin.Media;
 using SolnoVio.Pages.Family;
-using SolnoVio.Pages.Incode;
 using Rg.Plugins.Popup.Services;
 
 namespace SolnoVio.Pages.Tabbed {

@@ -5,16 +5,13 @@ using SolnoVio.Models;
 using Xamarin.Forms;
 using Newtonsoft.Json;
 using SolnoVio.Helpers;
-using SolnoVio.Helpers.Melveto;
+using static SolnoVio.Helpers.Melveto;
 using SolnoVio.Pages;
 using Acr.UserDialogs;
 using SolnoVio.Pages.Tabbed;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms.Maps;
-using SolnoVio.Messages;
 using SolnoVio.Pages.HealthSurvey;
-using SolnoVio.Models.Survey;
-using SolnoVio.Pages.Doctor;
 using Newtonsoft.Json.Linq;
 
 namespace SolnoVio.ViewModels.HealthSurvey

@@ -3,14 +3,12 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
 using SolnoVio.Helpers;
-using SolnoVio.Helpers.Melveto;
+using static SolnoVio.Helpers.Melveto;
 using SolnoVio.Implementations;
 using SolnoVio.Interfaces;
 using SolnoVio.Models;
 using SolnoVio.Pages;
-using SolnoVio.Services;
 using SolnoVio.Views;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 

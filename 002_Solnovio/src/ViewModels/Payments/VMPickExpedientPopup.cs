@@ -7,7 +7,7 @@ using Acr.UserDialogs;
 using SolnoVio.AlertDialogs;
 using SolnoVio.CellViews;
 using SolnoVio.Helpers;
-using SolnoVio.Helpers.Mclub;
+using static SolnoVio.Helpers.Melveto;
 using SolnoVio.Implementations;
 using SolnoVio.Interfaces;
 using SolnoVio.Models;
