@@ -136,11 +136,14 @@ namespace Stubs.Device
         }
 
         /// <summary>True where something inside needs its own number (an entry, a button...).</summary>
-        static bool HasOwnTargets(Element element) =>
-            Children(element).Where(Visible).Any(child =>
+        static bool HasOwnTargets(Element element, TapGestureRecognizer outer = null)
+        {
+            outer = outer ?? TapOf(element);
+            return Children(element).Where(Visible).Any(child =>
                 child is InputView || child is Button || child is ImageButton || child is Switch || child is CheckBox ||
                 child is Picker || child is DatePicker || child is TimePicker || child is ListView || child is ItemsView ||
-                child is Xamarin.Forms.Maps.Map || TapOf(child) != null || HasOwnTargets(child));
+                child is Xamarin.Forms.Maps.Map || (TapOf(child) != null && TapOf(child) != outer) || HasOwnTargets(child, outer));
+        }
 
         /// <summary>The texts inside an element, on one line.</summary>
         static string Texts(Element element)
@@ -182,12 +185,22 @@ namespace Stubs.Device
                 case UriImageSource uri: return uri.Uri?.ToString();
                 case FontImageSource font: return "icon " + font.Glyph;
                 case StreamImageSource stream:
-                    // ImageSource.FromResource keeps the resource's name only in its stream closure.
-                    var closure = stream.Stream?.Target;
-                    var name = closure?.GetType().GetFields().FirstOrDefault(f => f.FieldType == typeof(string))?.GetValue(closure) as string;
-                    return name ?? "picture";
+                    // ImageSource.FromResource keeps the resource's name only in its stream closures.
+                    return ClosureText(stream.Stream?.Target, 3) ?? "picture";
                 default: return source.GetType().Name;
             }
+        }
+
+        static string ClosureText(object closure, int depth)
+        {
+            if (closure == null || depth == 0) return null;
+            foreach (var field in closure.GetType().GetFields())
+            {
+                var value = field.GetValue(closure);
+                if (value is string text) return text;
+                if (value is Delegate inner && ClosureText(inner.Target, depth - 1) is string found) return found;
+            }
+            return null;
         }
 
         void DrawChildren(Element element)

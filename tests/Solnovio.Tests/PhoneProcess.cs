@@ -17,7 +17,7 @@ namespace Solnovio.Tests
 
         public static string Run(string dataDir, params string[] commands)
         {
-            var configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent.Parent.Name;
+            var configuration = Path.GetFileName(Path.GetDirectoryName(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)));
             var device = Path.Combine(Root(), "stubs", "Device", "bin", configuration, "net10.0", "Solnovio.Device.dll");
             var info = new ProcessStartInfo("dotnet", $"\"{device}\"")
             {

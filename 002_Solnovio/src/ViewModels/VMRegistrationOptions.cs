@@ -237,7 +237,7 @@ namespace SolnoVio.ViewModels
         public void LoadDefault() {
 
             this.checkedBox = false;
-            this.SourceCheckBox = ImageSource.FromResource("SolnoVio.Images.img_solnovio_checkgray.png", null);
+            this.SourceCheckBox = ImageSource.FromResource("SolnoVio.Images.img_solnovio_checkgray.png");
             this.OnPropertyChanged(this.SourceCheckBoxPropertyName);
         }
         #endregion
@@ -441,14 +441,14 @@ namespace SolnoVio.ViewModels
         private void ExecuteCommandCheckTerms() {
 
             if (!this.checkedBox) {
-                this.SourceCheckBox = ImageSource.FromResource("SolnoVio.Images.img_solnovio_checkaqua.png", null);
+                this.SourceCheckBox = ImageSource.FromResource("SolnoVio.Images.img_solnovio_checkaqua.png");
                 this.OnPropertyChanged(this.SourceCheckBoxPropertyName);
 
                 this.checkedBox = true;
                 this.IsToggledTerms = true;
             }
             else {
-                this.SourceCheckBox = ImageSource.FromResource("SolnoVio.Images.img_solnovio_checkgray.png", null);
+                this.SourceCheckBox = ImageSource.FromResource("SolnoVio.Images.img_solnovio_checkgray.png");
                 this.OnPropertyChanged(this.SourceCheckBoxPropertyName);
 
                 this.checkedBox = false;

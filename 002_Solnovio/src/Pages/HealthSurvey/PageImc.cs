@@ -91,7 +91,7 @@ namespace SolnoVio.Pages.HealthSurvey
             // Menu Icon Container
             var imgMenu = new Image()
             {
-                Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_profile.png", null),
+                Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_profile.png"),
                 Aspect = Aspect.AspectFit,
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center,

@@ -60,10 +60,10 @@ namespace SolnoVio.Pages.Plans
             // Added after the cards screen so it is drawn on top of it as a full-width overlay;
             // its visibility comes only from IsVisibleModalPayment on the view model.
             bgLayout.Children.Add(BuildAddCard(new StackLayout()),
-                x: Constraint.Constant(0),
-                y: Constraint.Constant(0),
-                width: Constraint.Constant(Melveto.Screen.Width),
-                height: Constraint.Constant(Melveto.Screen.Height - 50)
+                xConstraint: Constraint.Constant(0),
+                yConstraint: Constraint.Constant(0),
+                widthConstraint: Constraint.Constant(Melveto.Screen.Width),
+                heightConstraint: Constraint.Constant(Melveto.Screen.Height - 50)
                 );
 
             bgLayout.BackgroundColor = Color.White;

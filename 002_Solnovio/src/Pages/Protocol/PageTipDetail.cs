@@ -139,7 +139,7 @@ namespace SolnoVio.Pages.Protocol
 
             var imageIcon = new Image
             {
-                Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_table.png",null),
+                Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_table.png"),
                 WidthRequest = 40,
                 HeightRequest = 40,
                 Aspect = Aspect.AspectFit,
@@ -175,11 +175,11 @@ namespace SolnoVio.Pages.Protocol
             // favourite opens with the full heart.
             if (tip.isFavorite)
             {
-                SourceCardImage = ImageSource.FromResource("SolnoVio.Images.img_solnovio_full_heart.png", null);
+                SourceCardImage = ImageSource.FromResource("SolnoVio.Images.img_solnovio_full_heart.png");
             }
             else
             {
-                SourceCardImage = ImageSource.FromResource("SolnoVio.Images.img_solnovio_heart.png", null);
+                SourceCardImage = ImageSource.FromResource("SolnoVio.Images.img_solnovio_heart.png");
             }
             OnPropertyChanged(SourceCardImagePropertyName);
 
@@ -207,11 +207,11 @@ namespace SolnoVio.Pages.Protocol
                             tip.isFavorite = newTip.isFavorite;
                             if (tip.isFavorite)
                             {
-                                SourceCardImage = ImageSource.FromResource("SolnoVio.Images.img_solnovio_full_heart.png", null);
+                                SourceCardImage = ImageSource.FromResource("SolnoVio.Images.img_solnovio_full_heart.png");
                             }
                             else
                             {
-                                SourceCardImage = ImageSource.FromResource("SolnoVio.Images.img_solnovio_heart.png", null);
+                                SourceCardImage = ImageSource.FromResource("SolnoVio.Images.img_solnovio_heart.png");
                             }
                             OnPropertyChanged(SourceCardImagePropertyName);
 

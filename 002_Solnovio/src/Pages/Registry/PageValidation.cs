@@ -105,7 +105,7 @@ namespace SolnoVio.Pages.Registry
             var imgBack = new Image
             {
                 Source = 
-                    ImageSource.FromResource("SolnoVio.Images.img_barback_.png", null),
+                    ImageSource.FromResource("SolnoVio.Images.img_barback_.png"),
                 Aspect = Aspect.AspectFit,
                 HorizontalOptions = LayoutOptions.Center,
                 VerticalOptions = LayoutOptions.CenterAndExpand,
@@ -147,7 +147,7 @@ namespace SolnoVio.Pages.Registry
             var imgsetting = new Image
             {
                 Source =
-                    ImageSource.FromResource("SolnoVio.Images.img_baster_bar_tools.png", null),
+                    ImageSource.FromResource("SolnoVio.Images.img_baster_bar_tools.png"),
                 Aspect = Aspect.AspectFit,
                 HorizontalOptions = LayoutOptions.Center,
                 VerticalOptions = LayoutOptions.CenterAndExpand,
@@ -212,7 +212,7 @@ namespace SolnoVio.Pages.Registry
 
             var imgcheck = new Image
             {
-                Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_email.png", null),
+                Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_email.png"),
                 WidthRequest = 30,
                 HeightRequest = 30,
                 IsVisible = false,
