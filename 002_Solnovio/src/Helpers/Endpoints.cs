@@ -4,39 +4,39 @@ namespace SolnoVio.Helpers
     /// Server addresses for DEV, UAT and production, chosen by App.DebugMode; any mode other than
     /// UAT or PRODUCCION falls back to DEV.
     /// </summary>
-    public static class Endpoints
+    public static partial class Endpoints
     {
-        private static readonly string env_DEV = "https://api.memberportal.example/dev/";
-        private static readonly string env_UAT = "https://uat.api.memberportal.example/uat/";
-        private static readonly string env_PROD = "https://api.memberportal.example/prod/";
+        private static readonly string env_DEV = OnServer("https://api.memberportal.example/dev/");
+        private static readonly string env_UAT = OnServer("https://uat.api.memberportal.example/uat/");
+        private static readonly string env_PROD = OnServer("https://api.memberportal.example/prod/");
 
-        private static string eht_DEV = "https://dev.records-core.example/eht-core-rest/";
-        private static string eht_UAT = "https://uat.records-core.example/eht-core-rest/";
-        private static string eht_PROD = "https://prod.records-core.example/eht-core-rest/";
+        private static string eht_DEV = OnServer("https://dev.records-core.example/eht-core-rest/");
+        private static string eht_UAT = OnServer("https://uat.records-core.example/eht-core-rest/");
+        private static string eht_PROD = OnServer("https://prod.records-core.example/eht-core-rest/");
 
-        private static string ehtRest_DEV = "https://dev.patient-records.example/ehealthtracker-rest/";
-        private static string ehtRest_UAT = "https://uat.patient-records.example/ehealthtracker-rest/";
-        private static string ehtRest_PROD = "https://patient-records.example/ehealthtracker-rest/";
+        private static string ehtRest_DEV = OnServer("https://dev.patient-records.example/ehealthtracker-rest/");
+        private static string ehtRest_UAT = OnServer("https://uat.patient-records.example/ehealthtracker-rest/");
+        private static string ehtRest_PROD = OnServer("https://patient-records.example/ehealthtracker-rest/");
 
-        private static string ehtWeb_DEV = "https://dev.patient-records.example/portal-web/login.jsp";
-        private static string ehtWeb_UAT = "https://uat.patient-records.example/portal-web/login.jsp";
-        private static string ehtWeb_PROD = "https://www.patient-records.example/portal-web/login.jsp";
+        private static string ehtWeb_DEV = OnServer("https://dev.patient-records.example/portal-web/login.jsp");
+        private static string ehtWeb_UAT = OnServer("https://uat.patient-records.example/portal-web/login.jsp");
+        private static string ehtWeb_PROD = OnServer("https://www.patient-records.example/portal-web/login.jsp");
 
-        private static string rpm_DEV = "https://dev.records-core.example/eht-rpm-rest/";
-        private static string rpm_UAT = "https://uat.records-core.example/eht-rpm-rest/";
-        private static string rpm_PROD = "https://prod.records-core.example/eht-rpm-rest/";
+        private static string rpm_DEV = OnServer("https://dev.records-core.example/eht-rpm-rest/");
+        private static string rpm_UAT = OnServer("https://uat.records-core.example/eht-rpm-rest/");
+        private static string rpm_PROD = OnServer("https://prod.records-core.example/eht-rpm-rest/");
 
-        public static readonly string hrm_DEV = "https://hrm-dev.example:8000/";
-        public static readonly string hrm_UAT = "https://uat.hrm.api.memberportal.example/";
-        public static readonly string hrm_PROD = "https://hrm.api.memberportal.example/";
+        public static readonly string hrm_DEV = OnServer("https://hrm-dev.example:8000/");
+        public static readonly string hrm_UAT = OnServer("https://uat.hrm.api.memberportal.example/");
+        public static readonly string hrm_PROD = OnServer("https://hrm.api.memberportal.example/");
 
-        public static readonly string clinic_DEV = "https://control.records-core.example/api/";
-        public static readonly string clinic_UAT = "https://uat.api-wso2.memberportal.example/";
-        public static readonly string clinic_PROD = "https://api-wso2.memberportal.example/";
+        public static readonly string clinic_DEV = OnServer("https://control.records-core.example/api/");
+        public static readonly string clinic_UAT = OnServer("https://uat.api-wso2.memberportal.example/");
+        public static readonly string clinic_PROD = OnServer("https://api-wso2.memberportal.example/");
 
-        public static readonly string bitrix_DEV = "https://uat.contact-center.memberportal.example/";
-        public static readonly string bitrix_UAT = "https://uat.contact-center.memberportal.example/";
-        public static readonly string bitrix_PROD = "https://contact-center.memberportal.example/";
+        public static readonly string bitrix_DEV = OnServer("https://uat.contact-center.memberportal.example/");
+        public static readonly string bitrix_UAT = OnServer("https://uat.contact-center.memberportal.example/");
+        public static readonly string bitrix_PROD = OnServer("https://contact-center.memberportal.example/");
 
         /// <summary>
         /// Fixed when the class is first touched, using the ClinicHost of that moment; {0} is left
