@@ -34,6 +34,7 @@ namespace Stubs.Device
         public string Start()
         {
             Idle.Listen();
+            Android.Content.Context.ActivityStarted += intent => Phone.Show($"opens {intent.Data} ({intent.Action})");
             var looper = Looper.MainLooper;
             looper.Send(() =>
             {

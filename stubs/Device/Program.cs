@@ -1,6 +1,7 @@
 // The phone stand-in's entry point: starts the app as a phone's launcher does, then reads one
 // command a line (tap N, type N text, pick N index, toggle N, date N yyyy-MM-dd, row N i, back,
-// home, answer text, show, quit) and shows the screen after each.
+// answer text, show, quit) and shows the screen after each, followed by an empty line. What the
+// app itself writes to the console is its log, as logcat on a phone: it goes to standard error.
 using System;
 
 namespace Stubs.Device
@@ -9,16 +10,20 @@ namespace Stubs.Device
     {
         public static int Main()
         {
+            var screen = Console.Out;
+            Console.SetOut(Console.Error);
             var handset = new Handset();
-            Console.WriteLine(handset.Start());
+            screen.WriteLine(handset.Start());
+            screen.Flush();
             string line;
             while ((line = Console.ReadLine()) != null)
             {
                 line = line.Trim();
                 if (line.Length == 0) continue;
                 if (line == "quit") break;
-                Console.WriteLine("> " + line);
-                Console.WriteLine(handset.Run(line));
+                screen.WriteLine("> " + line);
+                screen.WriteLine(handset.Run(line));
+                screen.Flush();
                 if (handset.Closed) break;
             }
             return 0;

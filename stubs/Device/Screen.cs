@@ -95,9 +95,12 @@ namespace Stubs.Device
 
         static string Name(Element element) => element.GetType().Name;
 
+        /// <summary>Adds a line (several for a text with line breaks); the screen has no empty lines.</summary>
         void Line(string line)
         {
-            text.Append(' ', indent * 2).AppendLine(line);
+            foreach (var part in (line ?? "").Split('\n'))
+                if (part.Trim().Length > 0)
+                    text.Append(' ', indent * 2).AppendLine(part.TrimEnd());
         }
 
         Target Add(string label, Action tap, Element element = null)

@@ -6,6 +6,8 @@ using System.Threading.Tasks;
 using SolnoVio.Interfaces;
 using Newtonsoft.Json;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolnoVio.Implementations.AccountLoginService))]
+
 namespace SolnoVio.Implementations
 {
     public class AccountLoginService : IAccountLoginService

@@ -4,6 +4,8 @@ using System.Windows.Input;
 using SolnoVio.Interfaces;
 using Rg.Plugins.Popup.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolnoVio.Implementations.ConfirmationPopup))]
+
 namespace SolnoVio.Implementations
 {
     public class ConfirmationPopup : IConfirmationPopup

@@ -2,6 +2,8 @@ using System.Threading.Tasks;
 using Acr.UserDialogs;
 using SolnoVio.Interfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolnoVio.Implementations.DisplayAlert))]
+
 namespace SolnoVio.Implementations
 {
 	public class DisplayAlert : IDisplayAlert

@@ -6,6 +6,8 @@ using SolnoVio.Helpers;
 using SolnoVio.Interfaces;
 using Newtonsoft.Json;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolnoVio.Implementations.OtpService))]
+
 namespace SolnoVio.Implementations
 {
     /// <summary>

@@ -7,6 +7,8 @@ using SolnoVio.Helpers;
 using SolnoVio.Interfaces;
 using Newtonsoft.Json;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolnoVio.Implementations.PasswordVerificationService))]
+
 namespace SolnoVio.Implementations
 {
     public class PasswordVerificationService : IPasswordVerificationService

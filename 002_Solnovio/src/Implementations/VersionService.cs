@@ -5,6 +5,8 @@ using SolnoVio.Interfaces;
 using Newtonsoft.Json;
 using SolnoVio.Helpers;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolnoVio.Implementations.VersionService))]
+
 namespace SolnoVio.Implementations
 {
     public class VersionService : IVersionService

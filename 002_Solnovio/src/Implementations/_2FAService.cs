@@ -5,6 +5,8 @@ using System.Threading.Tasks;
 using SolnoVio.Interfaces;
 using Newtonsoft.Json;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolnoVio.Implementations._2FAService))]
+
 namespace SolnoVio.Implementations
 {
     /// <summary>

@@ -1,0 +1,18 @@
+// Stand-in of android.content.Intent: a request to another app (view an address, dial...).
+namespace Android.Content
+{
+    public class Intent
+    {
+        public const string ActionView = "android.intent.action.VIEW";
+
+        public Intent(string action, Android.Net.Uri uri)
+        {
+            Action = action;
+            Data = uri;
+        }
+
+        public string Action { get; }
+
+        public Android.Net.Uri Data { get; }
+    }
+}
