@@ -33,13 +33,13 @@ namespace Stubs.Backend
 
         public static readonly JsonSerializerOptions Json = new JsonSerializerOptions { PropertyNamingPolicy = null };
 
-        /// <param name="dataDir">The seed files' folder; Data/ beside the program when null.</param>
+        /// <param name="dataDir">The seed files' folder; else the --data argument, else Data/ beside the program.</param>
         public static WebApplication Create(string[] args, string dataDir = null)
         {
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamingPolicy = null);
-            var store = Store.Load(dataDir ?? Path.Combine(AppContext.BaseDirectory, "Data"));
+            var store = Store.Load(dataDir ?? builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "Data"));
             builder.Services.AddSingleton(store);
             var app = builder.Build();
 

@@ -18,6 +18,9 @@ namespace Stubs.Device
         /// <summary>How long the app must stay quiet before the screen is drawn.</summary>
         public TimeSpan Quiet { get; set; } = TimeSpan.FromMilliseconds(300);
 
+        /// <summary>The same on opening the app, which waits a second before its version check.</summary>
+        public TimeSpan StartQuiet { get; set; } = TimeSpan.FromMilliseconds(1500);
+
         /// <summary>The longest a command waits for the app to become idle.</summary>
         public TimeSpan Limit { get; set; } = TimeSpan.FromSeconds(20);
 
@@ -44,13 +47,15 @@ namespace Stubs.Device
                 activity.PerformResume();
                 return 0;
             });
-            return Show();
+            return Show(StartQuiet);
         }
 
         /// <summary>Waits until the app is idle and draws the screen.</summary>
-        public string Show()
+        public string Show() => Show(Quiet);
+
+        string Show(TimeSpan quiet)
         {
-            Idle.Wait(Quiet, Limit);
+            Idle.Wait(quiet, Limit);
             screen = Looper.MainLooper.Send(() => Screen.Draw(Application.Current));
             return screen.ToString();
         }
