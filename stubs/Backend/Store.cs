@@ -137,7 +137,7 @@ namespace Stubs.Backend
         public DateTime expires;
     }
 
-    public class Store
+    public partial class Store
     {
         public List<Account> Accounts { get; set; } = new List<Account>();
         public List<Membership> Memberships { get; set; } = new List<Membership>();
@@ -153,17 +153,29 @@ namespace Stubs.Backend
         readonly SymmetricSecurityKey key = new SymmetricSecurityKey(Encoding.UTF8.GetBytes(Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N")));
         readonly Random random = new Random();
 
-        static T Read<T>(string dir, string file) =>
+        public static T Read<T>(string dir, string file) =>
             JsonSerializer.Deserialize<T>(File.ReadAllText(Path.Combine(dir, file)), BackendHost.Json);
 
-        public static Store Load(string dir) => new Store
+        /// <summary>The items of every file named like the pattern (accounts.json, accounts.family.json...).</summary>
+        public static List<T> ReadAll<T>(string dir, string pattern) =>
+            Directory.GetFiles(dir, pattern).OrderBy(f => f).SelectMany(f => Read<List<T>>(dir, Path.GetFileName(f))).ToList();
+
+        public static Store Load(string dir)
         {
-            Accounts = Read<List<Account>>(dir, "accounts.json"),
-            Memberships = Read<List<Membership>>(dir, "memberships.json"),
-            Companies = Read<List<Company>>(dir, "companies.json"),
-            Version = Read<AppVersion>(dir, "version.json"),
-            Settings = Read<Settings>(dir, "settings.json"),
-        };
+            var store = new Store
+            {
+                Accounts = ReadAll<Account>(dir, "accounts*.json"),
+                Memberships = ReadAll<Membership>(dir, "memberships*.json"),
+                Companies = ReadAll<Company>(dir, "companies*.json"),
+                Version = Read<AppVersion>(dir, "version.json"),
+                Settings = Read<Settings>(dir, "settings.json"),
+            };
+            store.DataDir = dir;
+            return store;
+        }
+
+        /// <summary>The seed files' folder; each area reads its own seed data from it when it is mapped.</summary>
+        public string DataDir { get; private set; }
 
         public Account FindAccount(string usernameOrEmail) =>
             Accounts.FirstOrDefault(a => string.Equals(a.username, usernameOrEmail, StringComparison.OrdinalIgnoreCase)

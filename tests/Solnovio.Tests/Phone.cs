@@ -75,6 +75,22 @@ namespace Solnovio.Tests
         /// <summary>Types into the entry whose line holds the text (its placeholder).</summary>
         public string Type(string field, string text) => Do($"type {Number(field)} {text}");
 
+        /// <summary>From the intro or the start page: signs in with the user and password.</summary>
+        public string SignIn(string user, string password)
+        {
+            if (Screen.StartsWith("== PageSlider"))
+            {
+                Tap(">");
+                Tap(">");
+                Tap(">");
+                Tap("Comenzar");
+            }
+            if (Screen.StartsWith("== PageInitSession")) Tap("Acceder");
+            Type("Usuario o correo", user);
+            Type("Contraseña", password);
+            return Tap("Iniciar Sesión");
+        }
+
         public static string NewDataDir()
         {
             var dir = Path.Combine(Path.GetTempPath(), "solnovio-" + Guid.NewGuid().ToString("N"));

@@ -11,28 +11,13 @@ namespace Solnovio.Tests
 
         Phone Start(string data = null) => new Phone(data ?? Phone.NewDataDir(), server.Url);
 
-        static string SignIn(Phone phone, string user, string password)
-        {
-            if (phone.Screen.StartsWith("== PageSlider"))
-            {
-                phone.Tap(">");
-                phone.Tap(">");
-                phone.Tap(">");
-                phone.Tap("Comenzar");
-            }
-            if (phone.Screen.StartsWith("== PageInitSession")) phone.Tap("Acceder");
-            phone.Type("Usuario o correo", user);
-            phone.Type("Contraseña", password);
-            return phone.Tap("Iniciar Sesión");
-        }
-
         [Fact]
         public void MemberSignsInToHomeStaysSignedInAndSignsOut()
         {
             var data = Phone.NewDataDir();
             using (var phone = Start(data))
             {
-                var home = SignIn(phone, "ana.lopez", "Solnovio1!");
+                var home = phone.SignIn("ana.lopez", "Solnovio1!");
                 Assert.StartsWith("== Inicio ==", home);
                 Assert.Contains("Membresía digital", home);
                 Assert.Contains("SNV00001010101", home);
@@ -54,7 +39,7 @@ namespace Solnovio.Tests
         public void WrongPasswordShowsTheServersMessageUntilTheAccountIsBlocked()
         {
             using var phone = Start();
-            Assert.Contains("Te quedan 2 intentos", SignIn(phone, "ana.lopez", "wrong"));
+            Assert.Contains("Te quedan 2 intentos", phone.SignIn("ana.lopez", "wrong"));
             phone.Do("answer Aceptar");
             Assert.Contains("Te quedan 1 intentos", phone.Tap("Iniciar Sesión"));
             phone.Do("answer Aceptar");
@@ -71,7 +56,7 @@ namespace Solnovio.Tests
             var data = Phone.NewDataDir();
             using (var phone = Start(data))
             {
-                Assert.Contains("Autenticación de dos pasos", SignIn(phone, "carlos.ruiz", "Solnovio1!"));
+                Assert.Contains("Autenticación de dos pasos", phone.SignIn("carlos.ruiz", "Solnovio1!"));
                 var home = phone.Tap("Después");
                 Assert.StartsWith("== Inicio ==", home);
                 Assert.Contains("Ver programas y promociones", home);
@@ -80,7 +65,7 @@ namespace Solnovio.Tests
             server.Store.Accounts.Find(a => a.username == "carlos.ruiz").twoFactorOfferUntil = null;
             using (var phone = Start(Phone.NewDataDir()))
             {
-                SignIn(phone, "carlos.ruiz", "Solnovio1!");
+                phone.SignIn("carlos.ruiz", "Solnovio1!");
                 var codePage = phone.Tap("Actívalo ahora");
                 Assert.StartsWith("== Autenticación de dos factores ==", codePage);
                 Assert.True(server.Store.Account(201).twoFactor);
@@ -93,7 +78,7 @@ namespace Solnovio.Tests
         public void TwoStepUserTypesTheCodeTheServerSent()
         {
             using var phone = Start();
-            Assert.StartsWith("== Autenticación de dos factores ==", SignIn(phone, "sofia.mendez", "Solnovio1!"));
+            Assert.StartsWith("== Autenticación de dos factores ==", phone.SignIn("sofia.mendez", "Solnovio1!"));
             phone.Type("código de verificación", "111111");
             Assert.Contains("Código incorrecto", phone.Tap("Continuar"));
             phone.Do("answer Aceptar");
@@ -105,7 +90,7 @@ namespace Solnovio.Tests
         public void ForgottenPasswordIsReplacedWithACodeAndTheNewOneSignsIn()
         {
             using var phone = Start();
-            SignIn(phone, "luis.lopez", "x");
+            phone.SignIn("luis.lopez", "x");
             phone.Do("answer Aceptar");
             phone.Tap("Olvidé mi contraseña");
             phone.Type("Usuario o correo", "luis.lopez");
@@ -130,7 +115,7 @@ namespace Solnovio.Tests
         public void EachPasswordRuleTheServerChecksShowsOnTheNewPasswordPage()
         {
             using var phone = Start();
-            SignIn(phone, "ana.lopez", "x");
+            phone.SignIn("ana.lopez", "x");
             phone.Do("answer Aceptar");
             phone.Tap("Olvidé mi contraseña");
             phone.Type("Usuario o correo", "ana.lopez@example.com");
@@ -177,7 +162,7 @@ namespace Solnovio.Tests
         public void CompanyThatRevokedItsMembershipLeavesTheUserWithout()
         {
             using var phone = Start();
-            var home = SignIn(phone, "jorge.diaz", "Solnovio1!");
+            var home = phone.SignIn("jorge.diaz", "Solnovio1!");
             Assert.Contains("Ver programas y promociones", home);
             Assert.Null(server.Store.Account(401).membresiaId);
         }
