@@ -41,7 +41,7 @@ namespace Com.Twilio.Chat {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public CallbackListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe CallbackListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips creation when an activation has already attached a Java object, as in
 			// BuildConfig.

@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Twilio.Chat {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.twilio.chat']/interface[@name='ChannelListener']"
-	[Register ("com/twilio/chat/ChannelListener", DoNotGenerateAcw=true)]
+	[Register ("com/twilio/chat/ChannelListener", "", "Com.Twilio.Chat.IChannelListenerInvoker")]
 	public interface IChannelListener : IJavaObject {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.chat']/interface[@name='ChannelListener']/method[@name='onMemberAdded' and count(parameter)=1 and parameter[1][@type='com.twilio.chat.Member']]"
 		[Register ("onMemberAdded", "(Lcom/twilio/chat/Member;)V", "GetOnMemberAdded_Lcom_twilio_chat_Member_Handler:Com.Twilio.Chat.IChannelListenerInvoker, Solnovio.TwilioChatBindings.Android")]

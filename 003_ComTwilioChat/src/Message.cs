@@ -422,7 +422,7 @@ namespace Com.Twilio.Chat
             /// combination of options is checked on the Java side.
             /// </summary>
             [Register("checkInvariant", "()V", "")]
-            protected unsafe void CheckInvariant()
+            private unsafe void CheckInvariant()
             {
                 _members.InstanceMethods.InvokeAbstractVoidMethod("checkInvariant.()V", this, null);
             }

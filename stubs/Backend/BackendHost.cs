@@ -62,6 +62,8 @@ namespace Stubs.Backend
             Security.Map(app.MapGroup("/main"), store);
             Rpm.Map(app.MapGroup("/rpm"), store);
             Eht.Map(app.MapGroup("/eht"), store);
+            MediaChannels.Map(app.MapGroup("/main"), store);
+            TwilioChat.Map(app.MapGroup("/twilio"), store);
             return app;
         }
     }

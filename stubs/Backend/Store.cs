@@ -127,6 +127,25 @@ namespace Stubs.Backend
         public int maxFailedLogins { get; set; }
         public string adminUsername { get; set; }
         public string adminPassword { get; set; }
+        public TwilioSettings twilio { get; set; }
+    }
+
+    /// <summary>The Twilio account the media channels use (what getTwilioCredentials hands out).</summary>
+    public class TwilioSettings
+    {
+        public string accountSid { get; set; }
+        public string authToken { get; set; }
+        public string apiKey { get; set; }
+        public string apiSecret { get; set; }
+        public string chatServiceSid { get; set; }
+    }
+
+    /// <summary>What a Twilio access token grants: an identity, "chat" or "video", and a room.</summary>
+    public class AccessGrant
+    {
+        public string identity;
+        public string grant;
+        public string room;
     }
 
     public class Otp
@@ -149,6 +168,8 @@ namespace Stubs.Backend
         public readonly List<(string To, string Text)> Sent = new List<(string, string)>();
         /// <summary>usuarioIds of the accounts whose password recovery code was verified.</summary>
         public readonly HashSet<int> Recovering = new HashSet<int>();
+        /// <summary>The Twilio chat service's channels and events.</summary>
+        public readonly ChatState Chat = new ChatState();
 
         readonly SymmetricSecurityKey key = new SymmetricSecurityKey(Encoding.UTF8.GetBytes(Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N")));
         readonly Random random = new Random();
@@ -197,6 +218,44 @@ namespace Stubs.Backend
                 expires: DateTime.UtcNow.AddDays(1),
                 signingCredentials: new SigningCredentials(key, SecurityAlgorithms.HmacSha256));
             return new JwtSecurityTokenHandler().WriteToken(token);
+        }
+
+        /// <summary>A signed Twilio access token for an identity, valid for a day.</summary>
+        public string AccessToken(string identity, string grant, string room)
+        {
+            var token = new JwtSecurityToken(
+                issuer: "twilio",
+                claims: new[] { new Claim("identity", identity ?? ""), new Claim("grant", grant ?? ""), new Claim("room", room ?? "") },
+                expires: DateTime.UtcNow.AddDays(1),
+                signingCredentials: new SigningCredentials(key, SecurityAlgorithms.HmacSha256));
+            return new JwtSecurityTokenHandler().WriteToken(token);
+        }
+
+        /// <summary>What a Twilio access token grants; null for a bad or expired one.</summary>
+        public AccessGrant AccessGrantOf(string token)
+        {
+            if (string.IsNullOrEmpty(token)) return null;
+            if (token.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase)) token = token.Substring(7);
+            try
+            {
+                var handler = new JwtSecurityTokenHandler { MapInboundClaims = false };
+                var principal = handler.ValidateToken(token, new TokenValidationParameters
+                {
+                    IssuerSigningKey = key,
+                    ValidIssuer = "twilio",
+                    ValidateAudience = false,
+                }, out _);
+                return new AccessGrant
+                {
+                    identity = principal.FindFirst("identity").Value,
+                    grant = principal.FindFirst("grant").Value,
+                    room = principal.FindFirst("room")?.Value,
+                };
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         /// <summary>The account a token was issued for; null for a bad or expired token.</summary>
