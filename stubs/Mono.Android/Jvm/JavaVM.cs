@@ -20,7 +20,11 @@ namespace Jvm
     {
         static readonly object gate = new object();
         static readonly Dictionary<IntPtr, object> refs = new Dictionary<IntPtr, object>();
-        static readonly Dictionary<object, IJavaObject> peers = new Dictionary<object, IJavaObject>(ReferenceEqualityComparer.Instance);
+        /// <summary>
+        /// Each Java object's managed peer: held strongly for the Java side of a managed object (it
+        /// is that object), weakly for a wrapper, which lets its reference go when collected.
+        /// </summary>
+        static readonly Dictionary<object, object> peers = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
         static readonly Dictionary<string, JavaClass> classes = new Dictionary<string, JavaClass>();
         static readonly Dictionary<Type, JavaClass> classesByType = new Dictionary<Type, JavaClass>();
         static readonly List<string> methodIds = new List<string>();
@@ -74,22 +78,33 @@ namespace Jvm
 
         internal static IJavaObject PeerOf(object value)
         {
-            lock (gate) return peers.TryGetValue(value, out var peer) ? peer : null;
+            lock (gate) return peers.TryGetValue(value, out var peer) ? Target(peer) : null;
         }
 
         internal static void SetPeer(object value, IJavaObject peer)
         {
-            lock (gate) peers.TryAdd(value, peer);
+            var strong = value is JavaObject obj && obj.Class.Peer != null;
+            lock (gate)
+            {
+                if (!peers.TryGetValue(value, out var known) || Target(known) == null)
+                    peers[value] = strong ? peer : new WeakReference<IJavaObject>(peer);
+            }
         }
 
-        internal static void RemovePeer(object value, IJavaObject peer)
+        /// <summary>A peer lets go of its Java object: its reference, and its place as that object's peer.</summary>
+        internal static void ReleasePeer(IntPtr handle, IJavaObject peer)
         {
             lock (gate)
             {
-                if (peers.TryGetValue(value, out var known) && known == peer)
+                if (!refs.Remove(handle, out var value))
+                    return;
+                if (peers.TryGetValue(value, out var known) && (Target(known) == peer || Target(known) == null))
                     peers.Remove(value);
             }
         }
+
+        static IJavaObject Target(object peer) =>
+            peer is WeakReference<IJavaObject> weak ? (weak.TryGetTarget(out var target) ? target : null) : (IJavaObject)peer;
 
         internal static IntPtr MethodId(string id)
         {

@@ -1,6 +1,6 @@
-// Stand-in of Java.Lang.Object: the managed peer of a Java object, holding its handle. A managed
-// subclass made with "new" gets a new Java object of its Java side; one made by the runtime wraps
-// a handle. ToString is Java's toString().
+// Stand-in of Java.Lang.Object: the managed peer of a Java object, holding its handle (let go when
+// disposed or collected). A managed subclass made with "new" gets a new Java object of its Java
+// side; one made by the runtime wraps a handle. ToString is Java's toString().
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -58,6 +58,11 @@ namespace Java.Lang
         public static IJavaObject GetObject(IntPtr handle, JniHandleOwnership transfer, Type type) =>
             JavaVM.GetObject(handle, transfer, type);
 
+        ~Object()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);
@@ -68,8 +73,7 @@ namespace Java.Lang
         {
             if (handle == IntPtr.Zero)
                 return;
-            JavaVM.RemovePeer(JavaVM.Deref(handle), this);
-            JavaVM.DeleteRef(handle);
+            JavaVM.ReleasePeer(handle, this);
             handle = IntPtr.Zero;
         }
 
