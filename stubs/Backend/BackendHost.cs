@@ -62,6 +62,11 @@ namespace Stubs.Backend
             Security.Map(app.MapGroup("/main"), store);
             Rpm.Map(app.MapGroup("/rpm"), store);
             Eht.Map(app.MapGroup("/eht"), store);
+            Programs.Map(app.MapGroup("/main"), store);
+            Payments.Map(app.MapGroup("/main"), store);
+            Family.Map(app.MapGroup("/main"), store);
+            ClinicRecords.Map(app.MapGroup("/clinic"), store);
+            ClinicUserName.Map(app.MapGroup("/clinic"), store);
             return app;
         }
     }

@@ -2,6 +2,7 @@
 // screen, and draws the screen once the app is idle.
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Android.App;
@@ -36,6 +37,18 @@ namespace Stubs.Device
         /// <summary>Opens the app as the launcher does and gives the first screen.</summary>
         public string Start()
         {
+            // Android loads the assemblies the app ships with when it starts the app's process, so
+            // the plugins that register themselves with [assembly: Dependency] are found.
+            foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+            {
+                try
+                {
+                    Assembly.LoadFrom(file);
+                }
+                catch (BadImageFormatException)
+                {
+                }
+            }
             Idle.Listen();
             Android.Content.Context.ActivityStarted += intent => Phone.Show($"opens {intent.Data} ({intent.Action})");
             var looper = Looper.MainLooper;

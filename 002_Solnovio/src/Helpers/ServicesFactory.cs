@@ -105,12 +105,22 @@ namespace SolnoVio.Helpers
         }
 
         /// <summary>
-        /// Renews the survey (HRM) token of the current user; when the renewal fails the old token
-        /// stays.
+        /// Brings the owner's session up to date after a purchase or new relatives: reloads the
+        /// family and keeps the session's profile (its new membership) in the cache. Then renews
+        /// the survey (HRM) token of the current user; when the renewal fails the old token stays.
         /// </summary>
         public async Task RefreshCredentials()
         {
             var user = Melveto.Session.CurrentUser;
+            if (user != null && Melveto.Session.IsOwner && !string.IsNullOrEmpty(user.token))
+            {
+                var family = await FactoryService<List<User>>(Endpoints.familyUri, HttpMethod.Get, null, true);
+                if (family.success && family.data != null)
+                {
+                    user.family = Melveto.Session.Family = family.data;
+                }
+                Melveto.Cache.SetCachedObject(CacheKeys.User, user, 90000);
+            }
             if (user == null || string.IsNullOrEmpty(user.tokenSurvey))
             {
                 return;
