@@ -64,6 +64,11 @@ namespace Stubs.Backend
             Eht.Map(app.MapGroup("/eht"), store);
             MediaChannels.Map(app.MapGroup("/main"), store);
             TwilioChat.Map(app.MapGroup("/twilio"), store);
+            Programs.Map(app.MapGroup("/main"), store);
+            Payments.Map(app.MapGroup("/main"), store);
+            Family.Map(app.MapGroup("/main"), store);
+            ClinicRecords.Map(app.MapGroup("/clinic"), store);
+            ClinicUserName.Map(app.MapGroup("/clinic"), store);
             return app;
         }
     }
