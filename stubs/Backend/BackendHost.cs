@@ -60,8 +60,11 @@ namespace Stubs.Backend
 
             Accounts.Map(app.MapGroup("/main"), store);
             Security.Map(app.MapGroup("/main"), store);
+            Registration.Map(app.MapGroup("/main"), store);
+            Plans.Map(app.MapGroup("/main"), store);
             Rpm.Map(app.MapGroup("/rpm"), store);
             Eht.Map(app.MapGroup("/eht"), store);
+            Clinic.Map(app.MapGroup("/clinic"), store);
             return app;
         }
     }

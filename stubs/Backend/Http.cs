@@ -23,6 +23,16 @@ namespace Stubs.Backend
             }
         }
 
+        /// <summary>The fields of a form body (url-encoded or multipart); an empty object when none.</summary>
+        public static async Task<JsonObject> Form(HttpRequest request)
+        {
+            var fields = new JsonObject();
+            if (!request.HasFormContentType) return fields;
+            foreach (var field in await request.ReadFormAsync())
+                fields[field.Key] = field.Value.ToString();
+            return fields;
+        }
+
         public static string Text(this JsonObject body, string name) => body[name]?.ToString();
 
         /// <summary>The signed-in account the request's token belongs to; null without a valid token.</summary>

@@ -105,9 +105,10 @@ namespace Stubs.Backend
 
         static IResult Login(Store store, JsonObject body)
         {
-            var name = body.Text("username") ?? body.Text("email");
+            // The registration page's Facebook and Apple sign-in send the e-mail as password, with platformId.
+            var socialId = body.Text("facebookid") ?? body.Text("platformId");
+            var name = body.Text("username") ?? body.Text("email") ?? (body.Text("platformId") != null ? body.Text("password") : null);
             var account = name == null ? null : store.FindAccount(name);
-            var socialId = body.Text("facebookid");
             if (socialId != null)
             {
                 // Facebook and Apple sign-in: the account of that e-mail linked to that id.
