@@ -60,6 +60,7 @@ namespace Stubs.Backend
 
             Accounts.Map(app.MapGroup("/main"), store);
             Security.Map(app.MapGroup("/main"), store);
+            Registration.Map(app.MapGroup("/main"), store);
             Rpm.Map(app.MapGroup("/rpm"), store);
             Eht.Map(app.MapGroup("/eht"), store);
             MediaChannels.Map(app.MapGroup("/main"), store);
@@ -67,8 +68,8 @@ namespace Stubs.Backend
             Programs.Map(app.MapGroup("/main"), store);
             Payments.Map(app.MapGroup("/main"), store);
             Family.Map(app.MapGroup("/main"), store);
-            ClinicRecords.Map(app.MapGroup("/clinic"), store);
             ClinicUserName.Map(app.MapGroup("/clinic"), store);
+            Clinic.Map(app.MapGroup("/clinic"), store);
             return app;
         }
     }

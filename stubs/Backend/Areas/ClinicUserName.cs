@@ -11,14 +11,14 @@ namespace Stubs.Backend
         {
             clinic.MapPost("api_mc/search_user_name", async (HttpRequest request) =>
             {
-                var form = await ClinicRecords.Form(request);
-                var userName = form.GetValueOrDefault("userName");
+                var form = await Http.Form(request);
+                var userName = form.Text("userName");
                 var token = request.Headers.Authorization.ToString();
                 lock (store)
                 {
                     if (!token.StartsWith("Bearer ") || !store.ClinicTokens.Contains(token.Substring(7)))
                         return Http.Json(new { message = "Token no válido" }, 401);
-                    return ClinicRecords.Found(store.Records.Where(r => !string.IsNullOrEmpty(userName) && string.Equals(r.userName, userName, StringComparison.OrdinalIgnoreCase)));
+                    return Clinic.Found(store.Records.Where(r => !string.IsNullOrEmpty(userName) && string.Equals(r.userName, userName, StringComparison.OrdinalIgnoreCase)));
                 }
             });
         }
