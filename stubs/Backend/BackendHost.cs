@@ -62,6 +62,7 @@ namespace Stubs.Backend
             Security.Map(app.MapGroup("/main"), store);
             Rpm.Map(app.MapGroup("/rpm"), store);
             Eht.Map(app.MapGroup("/eht"), store);
+            ClinicConsultations.Map(app.MapGroup("/clinic"), store);
             return app;
         }
     }

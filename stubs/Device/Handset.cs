@@ -136,9 +136,12 @@ namespace Stubs.Device
                         return null;
                     case "date":
                         var when = DateTime.ParseExact(parts[2], "yyyy-MM-dd", CultureInfo.InvariantCulture);
-                        if (!(Find(parts[1]).Element is DatePicker date)) return "that is not a date";
-                        date.Date = when;
-                        return null;
+                        switch (Find(parts[1]).Element)
+                        {
+                            case DatePicker date: date.Date = when; return null;
+                            case XamForms.Controls.Calendar calendar: return calendar.SendDateClick(when) ? null : "that day can't be picked";
+                        }
+                        return "that is not a date";
                     case "row":
                         var rows = Find(parts[1]).Rows;
                         if (rows == null) return "that is not a list";

@@ -221,7 +221,7 @@ namespace Stubs.Device
                 case Label label:
                     var labelText = LabelText(label);
                     var labelTap = TapAction(label);
-                    if (labelTap != null) Add(labelText, labelTap, label);
+                    if (labelTap != null) Add(labelText?.Trim(), labelTap, label);
                     else if (!string.IsNullOrWhiteSpace(labelText)) Line(labelText);
                     return;
                 case Button button:
@@ -274,6 +274,9 @@ namespace Stubs.Device
                     return;
                 case Xamarin.Forms.Maps.Map map:
                     DrawMap(map);
+                    return;
+                case XamForms.Controls.Calendar calendar:
+                    DrawCalendar(calendar);
                     return;
             }
             var tapAction = TapAction(element as View);
@@ -357,6 +360,13 @@ namespace Stubs.Device
                 case EntryCell entryCell: return entryCell.Label + ": " + entryCell.Text;
                 default: return cell?.GetType().Name;
             }
+        }
+
+        void DrawCalendar(XamForms.Controls.Calendar calendar)
+        {
+            var range = (calendar.MinDate?.ToString("yyyy-MM-dd") ?? "") + ".." + (calendar.MaxDate?.ToString("yyyy-MM-dd") ?? "");
+            var marked = calendar.SpecialDates.Count > 0 ? ", marked: " + string.Join(" ", calendar.SpecialDates.Select(d => d.Date.ToString("MM-dd"))) : "";
+            Add($"calendar {range}, selected: {calendar.SelectedDate?.ToString("yyyy-MM-dd") ?? "none"}{marked}", null, calendar);
         }
 
         void DrawMap(Xamarin.Forms.Maps.Map map)
