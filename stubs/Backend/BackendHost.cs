@@ -70,6 +70,7 @@ namespace Stubs.Backend
             Family.Map(app.MapGroup("/main"), store);
             ClinicUserName.Map(app.MapGroup("/clinic"), store);
             Clinic.Map(app.MapGroup("/clinic"), store);
+            ClinicConsultations.Map(app.MapGroup("/clinic"), store);
             return app;
         }
     }
