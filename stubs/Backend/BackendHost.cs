@@ -1,6 +1,6 @@
 // Builds the stand-in server: each host of the app's Endpoints is served under a path that starts
 // with its host name (as the app's SOLNOVIO_SERVER setting maps it), rewritten here to a short area
-// prefix (/main, /rpm, /eht, /hrm, /clinic, /bitrix).
+// prefix (/main, /rpm, /eht, /hrm, /clinic, /bitrix, /s3).
 using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -29,6 +29,7 @@ namespace Stubs.Backend
             ("/control.records-core.example/api/", "/clinic/"),
             ("/contact-center.memberportal.example/", "/bitrix/"),
             ("/uat.contact-center.memberportal.example/", "/bitrix/"),
+            ("/s3.amazonaws.com/", "/s3/"),
         };
 
         public static readonly JsonSerializerOptions Json = new JsonSerializerOptions { PropertyNamingPolicy = null };
@@ -62,6 +63,12 @@ namespace Stubs.Backend
             Security.Map(app.MapGroup("/main"), store);
             Rpm.Map(app.MapGroup("/rpm"), store);
             Eht.Map(app.MapGroup("/eht"), store);
+            Hrm.Map(app.MapGroup("/hrm"), store);
+            Protocols.Map(app.MapGroup("/main"), store);
+            Benefits.Map(app.MapGroup("/main"), store);
+            UserSettings.Map(app.MapGroup("/main"), store);
+            ClinicTips.Map(app.MapGroup("/clinic"), store);
+            S3.Map(app.MapGroup("/s3"), store);
             return app;
         }
     }

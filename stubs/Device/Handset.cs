@@ -14,11 +14,15 @@ namespace Stubs.Device
     {
         Activity activity;
         Screen screen;
+        bool resumed;
 
         /// <summary>How long the app must stay quiet before the screen is drawn.</summary>
         public TimeSpan Quiet { get; set; } = TimeSpan.FromMilliseconds(300);
 
-        /// <summary>The same on opening the app, which waits a second before its version check.</summary>
+        /// <summary>
+        /// The same on opening the app or coming back to it, which waits a second before its
+        /// version check.
+        /// </summary>
         public TimeSpan StartQuiet { get; set; } = TimeSpan.FromMilliseconds(1500);
 
         /// <summary>The longest a command waits for the app to become idle.</summary>
@@ -73,7 +77,9 @@ namespace Stubs.Device
             {
                 error = "the app failed: " + e.InnerException;
             }
-            var shown = Show();
+            // Coming back, the app checks its version after a second, as it does on opening.
+            var shown = Show(resumed ? StartQuiet : Quiet);
+            resumed = false;
             if (Closed) shown = "(the app closed)";
             return error != null ? error + Environment.NewLine + shown : shown;
         }
@@ -108,6 +114,15 @@ namespace Stubs.Device
                             return null;
                         }
                         activity.OnBackPressed();
+                        return null;
+                    case "home":
+                        // The home button: the app goes to the background, and the user comes back to it.
+                        activity.PerformPause();
+                        activity.PerformStop();
+                        activity.PerformRestart();
+                        activity.PerformStart();
+                        activity.PerformResume();
+                        resumed = true;
                         return null;
                     case "tap":
                         var target = Find(parts[1]);

@@ -1,7 +1,7 @@
 // The phone stand-in's entry point: starts the app as a phone's launcher does, then reads one
 // command a line (tap N, type N text, pick N index, toggle N, date N yyyy-MM-dd, row N i, back,
-// answer text, show, quit) and shows the screen after each, followed by an empty line. What the
-// app itself writes to the console is its log, as logcat on a phone: it goes to standard error.
+// home, answer text, show, quit) and shows the screen after each, followed by an empty line. What
+// the app itself writes to the console is its log, as logcat on a phone: it goes to standard error.
 using System;
 
 namespace Stubs.Device

@@ -131,11 +131,15 @@ namespace Stubs.Device
         static TapGestureRecognizer TapOf(Element element) =>
             (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
 
+        /// <summary>A tap reaches every tap recognizer of the view, as on a phone.</summary>
         static Action TapAction(View view)
         {
-            var tap = TapOf(view);
-            if (tap == null) return null;
-            return () => tap.SendTapped(view);
+            if (TapOf(view) == null) return null;
+            return () =>
+            {
+                foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                    tap.SendTapped(view);
+            };
         }
 
         /// <summary>True where something inside needs its own number (an entry, a button...).</summary>

@@ -8,7 +8,7 @@ namespace SolnoVio.Helpers
         /// With the setting SOLNOVIO_SERVER (e.g. http://127.0.0.1:5080) every host is reached
         /// under that server, its host name as the first part of the path; unset, the host stays.
         /// </summary>
-        static string OnServer(string url)
+        internal static string OnServer(string url)
         {
             var server = System.Environment.GetEnvironmentVariable("SOLNOVIO_SERVER");
             if (string.IsNullOrEmpty(server)) return url;

@@ -134,8 +134,9 @@ namespace SolnoVio.Helpers
 
         /// <summary>
         /// The main API gets the x-api-key of its environment (the Twilio one for media channels)
-        /// and the user's token; the survey host gets the survey token. Other hosts get only the
-        /// headers the caller gives.
+        /// and the user's token, which is how it knows the user, also where a caller adds the clinic
+        /// host's token (favourite tips); the survey host gets the survey token. Other hosts get only
+        /// the headers the caller gives.
         /// </summary>
         static HttpRequestMessage CreateRequest(string url, HttpMethod method, object body, Dictionary<string, string> headers)
         {
@@ -160,8 +161,9 @@ namespace SolnoVio.Helpers
             if (url.StartsWith(Endpoints.Environment))
             {
                 request.Headers.TryAddWithoutValidation("x-api-key", url.Contains("media-channels") ? Endpoints.XApiKeyTwilio : Endpoints.XAPIKey);
-                if (!request.Headers.Contains("Authorization") && !string.IsNullOrEmpty(user?.token))
+                if (!string.IsNullOrEmpty(user?.token))
                 {
+                    request.Headers.Remove("Authorization");
                     request.Headers.TryAddWithoutValidation("Authorization", "Bearer " + user.token);
                 }
             }

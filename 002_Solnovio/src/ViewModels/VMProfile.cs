@@ -678,6 +678,12 @@ namespace SolnoVio.ViewModels
         async Task UpdatePhoto(MediaFile file)
         {
             var config = new AmazonS3Config { ServiceURL = "https://s3.amazonaws.com/solnovio-customers-photos/", RegionEndpoint = RegionEndpoint.USEast1 };
+            // Under the SOLNOVIO_SERVER setting S3 is reached at that server, as every host in Endpoints.
+            if (Endpoints.OnServer("https://s3.amazonaws.com/") != "https://s3.amazonaws.com/")
+            {
+                config.ServiceURL = Endpoints.OnServer("https://s3.amazonaws.com/").TrimEnd('/');
+                config.ForcePathStyle = true;
+            }
             var utility = new TransferUtility(new AmazonS3Client("YOUR_AWS_ACCESS_KEY_ID", "YOUR_AWS_SECRET_ACCESS_KEY", config));
 
             var request = new TransferUtilityUploadRequest();

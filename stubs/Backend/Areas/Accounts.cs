@@ -152,7 +152,10 @@ namespace Stubs.Backend
             return Http.Json(new { success = false, message, metadata }, StatusCodes.Status409Conflict);
         }
 
-        /// <summary>Sets the account's fields that the body names (firebaseid, fotoURL, profile fields...).</summary>
+        /// <summary>
+        /// Sets the account's fields that the body names (firebaseid, fotoURL, profile fields...),
+        /// the survey host's token (hr_token), and a new password that keeps the rules (profile).
+        /// </summary>
         public static void Update(Account account, JsonObject body)
         {
             foreach (var property in typeof(Account).GetProperties().Where(p => p.PropertyType == typeof(string)))
@@ -161,6 +164,9 @@ namespace Stubs.Backend
                 if (field.Key != null && field.Value != null && property.Name != "password")
                     property.SetValue(account, field.Value.ToString());
             }
+            account.hraToken = body.Text("hr_token") ?? account.hraToken;
+            if (body.Text("password") != null && Security.Broken(body.Text("password")).Count == 0)
+                account.password = body.Text("password");
         }
     }
 }

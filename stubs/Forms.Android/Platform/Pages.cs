@@ -1,13 +1,16 @@
 // Stand-in of what Xamarin.Forms' Android renderers do for pages: the page on screen is enabled
-// for the platform and gets Appearing; a page that leaves the screen gets Disappearing.
+// for the platform and gets Appearing; a page that leaves the screen gets Disappearing. A scroll
+// view on screen scrolls where it is asked to and reports the scroll finished.
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 namespace Xamarin.Forms.Platform.Android
 {
     public static class Pages
     {
         static List<Page> shown = new List<Page>();
+        static readonly ConditionalWeakTable<ScrollView, object> scrolling = new ConditionalWeakTable<ScrollView, object>();
 
         /// <summary>The pages on screen, outermost first: containers, then the page they show.</summary>
         public static List<Page> OnScreen(Page root)
@@ -45,6 +48,25 @@ namespace Xamarin.Forms.Platform.Android
                 page.SendAppearing();
             }
             shown = now;
+            foreach (var page in now)
+                Scrolls(page);
+        }
+
+        static void Scrolls(Element element)
+        {
+            if (element is ScrollView scroll && !scrolling.TryGetValue(scroll, out _))
+            {
+                scrolling.Add(scroll, null);
+                scroll.ScrollToRequested += (sender, e) =>
+                {
+                    var controller = (IScrollViewController)scroll;
+                    if (e.Mode == ScrollToMode.Position)
+                        controller.SetScrolledPosition(e.ScrollX, e.ScrollY);
+                    controller.SendScrollFinished();
+                };
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                Scrolls(child);
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in of android.content.Context: what an activity is to the code that asks for one, and
-// the way to start another app's activity.
+// Stand-in of android.content.Context: what an activity is to the code that asks for one, the
+// way to start another app's activity, and the app's package.
 using System;
 
 namespace Android.Content
@@ -10,5 +10,10 @@ namespace Android.Content
         public static event Action<Intent> ActivityStarted;
 
         public virtual void StartActivity(Intent intent) => ActivityStarted?.Invoke(intent);
+
+        /// <summary>The app's package, as its manifest names it.</summary>
+        public virtual string PackageName => (string)PM.PackageManager.Manifest().Attribute("package");
+
+        public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager();
     }
 }
