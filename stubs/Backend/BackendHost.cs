@@ -64,6 +64,7 @@ namespace Stubs.Backend
             Eht.Map(app.MapGroup("/eht"), store);
             MediaChannels.Map(app.MapGroup("/main"), store);
             TwilioChat.Map(app.MapGroup("/twilio"), store);
+            TwilioVideo.Map(app.MapGroup("/twilio"), store);
             return app;
         }
     }

@@ -9,14 +9,6 @@ using Java.Interop;
 
 namespace TwilioVideo
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.twilio.video']/interface[@name='DataTrackPublication']"
-	[Register ("com/twilio/video/DataTrackPublication", "", "TwilioVideo.IDataTrackPublicationInvoker")]
-	internal interface IDataTrackPublication : global::TwilioVideo.ITrackPublication {
-
-		[Register ("getDataTrack", "()Lcom/twilio/video/DataTrack;", "GetGetDataTrackHandler:TwilioVideo.IDataTrackPublicationInvoker, Solnovio.TwilioVideoBindings.Android")]
-		global::TwilioVideo.DataTrack DataTrack { get; }
-
-	}
 	[global::Android.Runtime.Register ("com/twilio/video/DataTrackPublication", DoNotGenerateAcw=true)]
 	internal class IDataTrackPublicationInvoker : global::Java.Lang.Object, global::TwilioVideo.IDataTrackPublication {
 

@@ -10,36 +10,6 @@ using Java.Interop;
 
 namespace TwilioVideo
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.twilio.video']/interface[@name='Participant']"
-	[Register ("com/twilio/video/Participant", "", "TwilioVideo.IParticipantInvoker")]
-	internal interface IParticipant : global::Android.Runtime.IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='Participant']/method[@name='getAudioTracks' and count(parameter)=0]"
-		[Register ("getAudioTracks", "()Ljava/util/List;", "GetGetAudioTracksHandler:TwilioVideo.IParticipantInvoker, Solnovio.TwilioVideoBindings.Android")]
-		global::System.Collections.Generic.IList<global::TwilioVideo.IAudioTrackPublication> AudioTracks { get; }
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='Participant']/method[@name='getDataTracks' and count(parameter)=0]"
-		[Register ("getDataTracks", "()Ljava/util/List;", "GetGetDataTracksHandler:TwilioVideo.IParticipantInvoker, Solnovio.TwilioVideoBindings.Android")]
-		global::System.Collections.Generic.IList<global::TwilioVideo.IDataTrackPublication> DataTracks { get; }
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='Participant']/method[@name='getIdentity' and count(parameter)=0]"
-		[Register ("getIdentity", "()Ljava/lang/String;", "GetGetIdentityHandler:TwilioVideo.IParticipantInvoker, Solnovio.TwilioVideoBindings.Android")]
-		string Identity { get; }
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='Participant']/method[@name='getNetworkQualityLevel' and count(parameter)=0]"
-		[Register ("getNetworkQualityLevel", "()Lcom/twilio/video/NetworkQualityLevel;", "GetGetNetworkQualityLevelHandler:TwilioVideo.IParticipantInvoker, Solnovio.TwilioVideoBindings.Android")]
-		global::TwilioVideo.NetworkQualityLevel NetworkQualityLevel { get; }
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='Participant']/method[@name='getSid' and count(parameter)=0]"
-		[Register ("getSid", "()Ljava/lang/String;", "GetGetSidHandler:TwilioVideo.IParticipantInvoker, Solnovio.TwilioVideoBindings.Android")]
-		string Sid { get; }
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='Participant']/method[@name='getVideoTracks' and count(parameter)=0]"
-		[Register ("getVideoTracks", "()Ljava/util/List;", "GetGetVideoTracksHandler:TwilioVideo.IParticipantInvoker, Solnovio.TwilioVideoBindings.Android")]
-		global::System.Collections.Generic.IList<global::TwilioVideo.IVideoTrackPublication> VideoTracks { get; }
-
-	}
-
 	[global::Android.Runtime.Register ("com/twilio/video/Participant", DoNotGenerateAcw=true)]
 	internal class IParticipantInvoker : global::Java.Lang.Object, global::TwilioVideo.IParticipant {
 

@@ -10,16 +10,6 @@ using Java.Interop;
 
 namespace TwilioVideo
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.twilio.video']/interface[@name='StatsListener']"
-	[Register ("com/twilio/video/StatsListener", "", "TwilioVideo.IStatsListenerInvoker")]
-	internal interface IStatsListener : global::Android.Runtime.IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='StatsListener']/method[@name='onStats' and count(parameter)=1 and parameter[1][@type='java.util.List<com.twilio.video.StatsReport>']]"
-		[Register ("onStats", "(Ljava/util/List;)V", "GetOnStats_Ljava_util_List_Handler:TwilioVideo.IStatsListenerInvoker, Solnovio.TwilioVideoBindings.Android")]
-		void OnStats (System.Collections.Generic.IList<global::TwilioVideo.StatsReport> p0);
-
-	}
-
 	[global::Android.Runtime.Register ("com/twilio/video/StatsListener", DoNotGenerateAcw=true)]
 	internal class IStatsListenerInvoker : global::Java.Lang.Object, global::TwilioVideo.IStatsListener {
 

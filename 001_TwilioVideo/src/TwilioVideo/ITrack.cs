@@ -9,20 +9,6 @@ using Java.Interop;
 
 namespace TwilioVideo
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.twilio.video']/interface[@name='Track']"
-	[Register ("com/twilio/video/Track", "", "TwilioVideo.ITrackInvoker")]
-	internal interface ITrack : global::Android.Runtime.IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='Track']/method[@name='isEnabled' and count(parameter)=0]"
-		[Register ("isEnabled", "()Z", "GetIsEnabledHandler:TwilioVideo.ITrackInvoker, Solnovio.TwilioVideoBindings.Android")]
-		bool IsEnabled { get; }
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.video']/interface[@name='Track']/method[@name='getName' and count(parameter)=0]"
-		[Register ("getName", "()Ljava/lang/String;", "GetGetNameHandler:TwilioVideo.ITrackInvoker, Solnovio.TwilioVideoBindings.Android")]
-		string Name { get; }
-
-	}
-
 	[global::Android.Runtime.Register ("com/twilio/video/Track", DoNotGenerateAcw=true)]
 	internal class ITrackInvoker : global::Java.Lang.Object, global::TwilioVideo.ITrack {
 

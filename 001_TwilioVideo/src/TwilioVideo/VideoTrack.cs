@@ -17,13 +17,13 @@ namespace TwilioVideo
         /// <summary>
         /// Read-only here; the value is queried from Java each time.
         /// </summary>
-        public virtual bool IsEnabled
+        public virtual unsafe bool IsEnabled
         {
             [Register("isEnabled", "()Z", "GetIsEnabledHandler")]
             get => _members.InstanceMethods.InvokeVirtualBooleanMethod("isEnabled.()Z", this, null);
         }
 
-        public virtual string Name
+        public virtual unsafe string Name
         {
             // The Java string reference is released after copying into a managed string, so the
             // result stays valid after the call.
@@ -31,7 +31,7 @@ namespace TwilioVideo
             get => global::Android.Runtime.JNIEnv.GetString(_members.InstanceMethods.InvokeVirtualObjectMethod("getName.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
-        public virtual global::System.Collections.Generic.IList<IVideoRenderer> Renderers
+        public virtual unsafe global::System.Collections.Generic.IList<IVideoRenderer> Renderers
         {
             // Each read returns a new managed wrapper over the Java list from that call; edits to
             // it go to that Java list.

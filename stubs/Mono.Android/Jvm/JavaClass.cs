@@ -1,6 +1,6 @@
 // Stand-in of the Java VM's classes. A Java class is a C# class marked [JavaClass] (its members
 // marked [Jni] with their JNI signature; a Java library stand-in such as stubs/Twilio is written
-// this way), a class of java.lang this VM knows itself (String, Long, Throwable...), or the Java
+// this way; a Java exception class derives from JavaThrowable), a class of java.lang this VM knows itself (String, Long, Throwable...), or the Java
 // side of a managed Java.Lang.Object subclass (an "ACW"): that class's registered methods
 // ([Register] with a connector, overridden or implemented in C#) are native methods that call the
 // managed class's marshal method.
@@ -99,7 +99,8 @@ namespace Jvm
             var baseType = type.BaseType;
             while (baseType != null && baseType.GetCustomAttribute<JavaClassAttribute>(false) == null)
                 baseType = baseType.BaseType;
-            var super = baseType == null ? (type == typeof(JavaObject) || type.IsInterface ? null : JavaVM.FindClass("java/lang/Object")) : JavaVM.ClassFor(baseType);
+            var root = typeof(JavaThrowable).IsAssignableFrom(type) ? "java/lang/Throwable" : "java/lang/Object";
+            var super = baseType == null ? (type == typeof(JavaObject) || type.IsInterface ? null : JavaVM.FindClass(root)) : JavaVM.ClassFor(baseType);
             var cls = new JavaClass(name, super, type, null, type.IsInterface);
             foreach (var face in type.GetInterfaces().Where(i => i.GetCustomAttribute<JavaClassAttribute>(false) != null))
                 cls.interfaces.Add(JavaVM.ClassFor(face));
@@ -195,7 +196,8 @@ namespace Jvm
         static Delegate Connect(MethodInfo registered, string connector)
         {
             var parts = connector.Split(':', 2);
-            var type = parts.Length == 2 ? Type.GetType(parts[1], true) : registered.DeclaringType;
+            // A nested type is named as in Java ("Outer/Inner"): "Outer+Inner" to .NET.
+            var type = parts.Length == 2 ? Type.GetType(parts[1].Replace('/', '+'), true) : registered.DeclaringType;
             var getter = type.GetMethod(parts[0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
                 ?? throw new MissingMethodException(type.FullName, parts[0]);
             return (Delegate)getter.Invoke(null, null);

@@ -21,7 +21,7 @@ namespace Stubs.Twilio.Chat
         object listener;
         ConnectionState state = ConnectionState.CONNECTED;
 
-        ChatClient(ChatService service, string identity, long lastEvent)
+        ChatClient(TwilioService service, string identity, long lastEvent)
         {
             Service = service;
             Identity = identity;
@@ -29,7 +29,7 @@ namespace Stubs.Twilio.Chat
             channelList = new Channels(this);
         }
 
-        internal ChatService Service { get; }
+        internal TwilioService Service { get; }
 
         internal string Identity { get; }
 
@@ -37,7 +37,7 @@ namespace Stubs.Twilio.Chat
         [Jni("(Landroid/content/Context;Ljava/lang/String;Lcom/twilio/chat/ChatClient$Properties;Lcom/twilio/chat/CallbackListener;)V")]
         public static void create(JavaObject context, string token, Properties properties, CallbackListener listener)
         {
-            var service = new ChatService(token);
+            var service = new TwilioService(token);
             Callbacks.Run(listener, () =>
             {
                 var me = service.Send(HttpMethod.Get, "connect");
@@ -66,7 +66,7 @@ namespace Stubs.Twilio.Chat
         public void updateToken(string token, StatusListener listener) =>
             Callbacks.Run(listener, () =>
             {
-                new ChatService(token).Send(HttpMethod.Get, "connect");
+                new TwilioService(token).Send(HttpMethod.Get, "connect");
                 Service.Token = token;
             });
 

@@ -106,7 +106,7 @@ namespace Tvi.Webrtc
 			{
 				// GetObjectValue returns a local reference, which TransferLocalRef hands to the
 				// wrapper to release. A null field yields a zero handle and a null result.
-				return global::Java.Lang.Object.GetObject<global::Android.Hardware.Camera>(this._members.InstanceFields.GetObjectValue("camera.Landroid/hardware/Camera;", this).Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Hardware.Camera>(_members.InstanceFields.GetObjectValue("camera.Landroid/hardware/Camera;", this).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set
 			{
@@ -115,7 +115,7 @@ namespace Tvi.Webrtc
 				IntPtr local_value = JNIEnv.ToLocalJniHandle(value);
 				try
 				{
-					this._members.InstanceFields.SetValue("camera.Landroid/hardware/Camera;", this, new JniObjectReference(local_value));
+					_members.InstanceFields.SetValue("camera.Landroid/hardware/Camera;", this, new JniObjectReference(local_value));
 				}
 				finally
 				{
@@ -129,14 +129,14 @@ namespace Tvi.Webrtc
 		{
 			get
 			{
-				return global::Java.Lang.Object.GetObject<global::Android.OS.Handler>(this._members.InstanceFields.GetObjectValue("cameraThreadHandler.Landroid/os/Handler;", this).Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.OS.Handler>(_members.InstanceFields.GetObjectValue("cameraThreadHandler.Landroid/os/Handler;", this).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set
 			{
 				IntPtr local_value = JNIEnv.ToLocalJniHandle(value);
 				try
 				{
-					this._members.InstanceFields.SetValue("cameraThreadHandler.Landroid/os/Handler;", this, new JniObjectReference(local_value));
+					_members.InstanceFields.SetValue("cameraThreadHandler.Landroid/os/Handler;", this, new JniObjectReference(local_value));
 				}
 				finally
 				{
@@ -150,14 +150,14 @@ namespace Tvi.Webrtc
 		{
 			get
 			{
-				return global::Java.Lang.Object.GetObject<global::Tvi.Webrtc.CameraEnumerationAndroid.CaptureFormat>(this._members.InstanceFields.GetObjectValue("captureFormat.Ltvi/webrtc/CameraEnumerationAndroid$CaptureFormat;", this).Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Tvi.Webrtc.CameraEnumerationAndroid.CaptureFormat>(_members.InstanceFields.GetObjectValue("captureFormat.Ltvi/webrtc/CameraEnumerationAndroid$CaptureFormat;", this).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set
 			{
 				IntPtr local_value = JNIEnv.ToLocalJniHandle(value);
 				try
 				{
-					this._members.InstanceFields.SetValue("captureFormat.Ltvi/webrtc/CameraEnumerationAndroid$CaptureFormat;", this, new JniObjectReference(local_value));
+					_members.InstanceFields.SetValue("captureFormat.Ltvi/webrtc/CameraEnumerationAndroid$CaptureFormat;", this, new JniObjectReference(local_value));
 				}
 				finally
 				{
@@ -171,14 +171,14 @@ namespace Tvi.Webrtc
 		{
 			get
 			{
-				return global::Java.Lang.Object.GetObject<global::Android.Hardware.Camera.CameraInfo>(this._members.InstanceFields.GetObjectValue("info.Landroid/hardware/Camera$CameraInfo;", this).Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Hardware.Camera.CameraInfo>(_members.InstanceFields.GetObjectValue("info.Landroid/hardware/Camera$CameraInfo;", this).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set
 			{
 				IntPtr local_value = JNIEnv.ToLocalJniHandle(value);
 				try
 				{
-					this._members.InstanceFields.SetValue("info.Landroid/hardware/Camera$CameraInfo;", this, new JniObjectReference(local_value));
+					_members.InstanceFields.SetValue("info.Landroid/hardware/Camera$CameraInfo;", this, new JniObjectReference(local_value));
 				}
 				finally
 				{

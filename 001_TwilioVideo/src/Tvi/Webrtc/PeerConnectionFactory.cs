@@ -63,7 +63,7 @@ namespace Tvi.Webrtc {
 			// StartCreateInstance picks the Java constructor by signature and the managed runtime
 			// type, so a managed subclass gets its own Java peer class rather than the base class.
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
-			((global::Java.Lang.Object) this).SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			// FinishCreateInstance must run after SetHandle; it invokes the Java constructor on
 			// the already registered peer, so reversing the two steps would leave the managed
 			// object without a handle during construction.
@@ -84,7 +84,7 @@ namespace Tvi.Webrtc {
 			// rather than an exception being raised here.
 			__args [0] = new JniArgumentValue (options == null ? IntPtr.Zero : ((global::Java.Lang.Object) options).Handle);
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
-			((global::Java.Lang.Object) this).SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 		}
 
@@ -103,7 +103,7 @@ namespace Tvi.Webrtc {
 			__args [1] = new JniArgumentValue (encoderFactory == null ? IntPtr.Zero : ((global::Java.Lang.Object) encoderFactory).Handle);
 			__args [2] = new JniArgumentValue (decoderFactory == null ? IntPtr.Zero : ((global::Java.Lang.Object) decoderFactory).Handle);
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
-			((global::Java.Lang.Object) this).SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 		}
 
@@ -123,7 +123,7 @@ namespace Tvi.Webrtc {
 			__args [2] = new JniArgumentValue (decoderFactory == null ? IntPtr.Zero : ((global::Java.Lang.Object) decoderFactory).Handle);
 			__args [3] = new JniArgumentValue (audioProcessingFactory == null ? IntPtr.Zero : ((global::Java.Lang.Object) audioProcessingFactory).Handle);
 			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
-			((global::Java.Lang.Object) this).SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 		}
 
@@ -1467,7 +1467,7 @@ namespace Tvi.Webrtc {
 					return;
 
 				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
-				((global::Java.Lang.Object) this).SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				// Completes construction after the handle is set; the Java constructor takes no
 				// arguments, so field defaults come from the Java class.
 				_members.InstanceMethods.FinishCreateInstance (__id, this, null);

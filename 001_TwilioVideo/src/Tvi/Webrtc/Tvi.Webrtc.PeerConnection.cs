@@ -21,14 +21,14 @@ namespace Tvi.Webrtc {
 					// The field read returns a local reference, and TransferLocalRef lets
 					// GetObject take it over, either reusing the existing managed peer or wrapping
 					// it in a new one. A null field yields null.
-					return global::Java.Lang.Object.GetObject<global::Tvi.Webrtc.PeerConnection.SdpSemantics> (_members.InstanceFields.GetObjectValue ("sdpSemantics.Ltvi/webrtc/PeerConnection$SdpSemantics;", this.PeerReference).Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Tvi.Webrtc.PeerConnection.SdpSemantics> (_members.InstanceFields.GetObjectValue ("sdpSemantics.Ltvi/webrtc/PeerConnection$SdpSemantics;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					// The managed peer is turned into a new local JNI reference that is owned by
 					// this setter; a null value stores null in the Java field.
 					IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 					try {
-						_members.InstanceFields.SetValue ("sdpSemantics.Ltvi/webrtc/PeerConnection$SdpSemantics;", this.PeerReference, new JniObjectReference (native_value));
+						_members.InstanceFields.SetValue ("sdpSemantics.Ltvi/webrtc/PeerConnection$SdpSemantics;", this, new JniObjectReference (native_value));
 					} finally {
 						// It is freed in finally so the reference is released even if SetValue
 						// throws; the Java field keeps its own reference to the object.
@@ -43,14 +43,14 @@ namespace Tvi.Webrtc {
 				get {
 					// The field is a boxed java.lang.Integer, not a primitive int, so null is a
 					// legal value here and is returned as null.
-					return global::Java.Lang.Object.GetObject<global::Java.Lang.Integer> (_members.InstanceFields.GetObjectValue ("stunCandidateKeepaliveIntervalMs.Ljava/lang/Integer;", this.PeerReference).Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Integer> (_members.InstanceFields.GetObjectValue ("stunCandidateKeepaliveIntervalMs.Ljava/lang/Integer;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					// Same ownership rule as the other object setters: a local reference is
 					// created and then freed in finally.
 					IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 					try {
-						_members.InstanceFields.SetValue ("stunCandidateKeepaliveIntervalMs.Ljava/lang/Integer;", this.PeerReference, new JniObjectReference (native_value));
+						_members.InstanceFields.SetValue ("stunCandidateKeepaliveIntervalMs.Ljava/lang/Integer;", this, new JniObjectReference (native_value));
 					} finally {
 						JNIEnv.DeleteLocalRef (native_value);
 					}
@@ -63,10 +63,10 @@ namespace Tvi.Webrtc {
 				get {
 					// This is a primitive JNI boolean ("Z"), so it needs no reference handling and
 					// cannot be null.
-					return _members.InstanceFields.GetBooleanValue ("suspendBelowMinBitrate.Z", this.PeerReference);
+					return _members.InstanceFields.GetBooleanValue ("suspendBelowMinBitrate.Z", this);
 				}
 				set {
-					_members.InstanceFields.SetValue ("suspendBelowMinBitrate.Z", this.PeerReference, value);
+					_members.InstanceFields.SetValue ("suspendBelowMinBitrate.Z", this, value);
 				}
 			}
 
@@ -74,14 +74,14 @@ namespace Tvi.Webrtc {
 			[Register ("tcpCandidatePolicy")]
 			public global::Tvi.Webrtc.PeerConnection.TcpCandidatePolicy TcpCandidatePolicy {
 				get {
-					return global::Java.Lang.Object.GetObject<global::Tvi.Webrtc.PeerConnection.TcpCandidatePolicy> (_members.InstanceFields.GetObjectValue ("tcpCandidatePolicy.Ltvi/webrtc/PeerConnection$TcpCandidatePolicy;", this.PeerReference).Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Tvi.Webrtc.PeerConnection.TcpCandidatePolicy> (_members.InstanceFields.GetObjectValue ("tcpCandidatePolicy.Ltvi/webrtc/PeerConnection$TcpCandidatePolicy;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					// The setter is only valid for values obtained from TcpCandidatePolicy,
 					// because the field signature requires that exact Java enum type.
 					IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 					try {
-						_members.InstanceFields.SetValue ("tcpCandidatePolicy.Ltvi/webrtc/PeerConnection$TcpCandidatePolicy;", this.PeerReference, new JniObjectReference (native_value));
+						_members.InstanceFields.SetValue ("tcpCandidatePolicy.Ltvi/webrtc/PeerConnection$TcpCandidatePolicy;", this, new JniObjectReference (native_value));
 					} finally {
 						JNIEnv.DeleteLocalRef (native_value);
 					}
@@ -92,14 +92,14 @@ namespace Tvi.Webrtc {
 			[Register ("turnCustomizer")]
 			public global::Tvi.Webrtc.TurnCustomizer TurnCustomizer {
 				get {
-					return global::Java.Lang.Object.GetObject<global::Tvi.Webrtc.TurnCustomizer> (_members.InstanceFields.GetObjectValue ("turnCustomizer.Ltvi/webrtc/TurnCustomizer;", this.PeerReference).Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Tvi.Webrtc.TurnCustomizer> (_members.InstanceFields.GetObjectValue ("turnCustomizer.Ltvi/webrtc/TurnCustomizer;", this).Handle, JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					// The value is stored by reference; the Java object stays alive through the
 					// field, not through this local handle.
 					IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 					try {
-						_members.InstanceFields.SetValue ("turnCustomizer.Ltvi/webrtc/TurnCustomizer;", this.PeerReference, new JniObjectReference (native_value));
+						_members.InstanceFields.SetValue ("turnCustomizer.Ltvi/webrtc/TurnCustomizer;", this, new JniObjectReference (native_value));
 					} finally {
 						JNIEnv.DeleteLocalRef (native_value);
 					}

@@ -1,7 +1,8 @@
-// Stand-in of android.content.Intent: a request to another app (view an address, dial...).
+// Stand-in of android.content.Intent: a request to another app (view an address, dial...); like
+// every Android object it is a Java object.
 namespace Android.Content
 {
-    public class Intent
+    public class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
 

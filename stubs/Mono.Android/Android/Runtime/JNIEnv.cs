@@ -57,7 +57,15 @@ namespace Android.Runtime
 
         public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => JavaVM.NewRef(Call(jobject, jmethod, null));
 
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.NewRef(Call(jobject, jmethod, parms));
+
         public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => (bool)Call(jobject, jmethod, null);
+
+        public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => (bool)Call(jobject, jmethod, parms);
+
+        public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod) => (int)Call(jobject, jmethod, null);
+
+        public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod) => (long)Call(jobject, jmethod, null);
 
         /// <summary>A new object of a Java class (the Java side of a managed class, by its name).</summary>
         public static unsafe IntPtr StartCreateInstance(string jniClassName, string signature, params JValue[] constructorParameters)
@@ -71,6 +79,33 @@ namespace Android.Runtime
 
         public static void FinishCreateInstance(IntPtr instance, string signature, params JValue[] constructorParameters)
         {
+        }
+
+        /// <summary>A new Java array with the items of a managed one (the Java objects of peers).</summary>
+        public static IntPtr NewArray<T>(T[] array)
+        {
+            if (array == null)
+                return IntPtr.Zero;
+            var java = Array.CreateInstance(typeof(IJavaObject).IsAssignableFrom(typeof(T)) ? typeof(object) : typeof(T), array.Length);
+            CopyArray(array, java);
+            return JavaVM.NewRef(java);
+        }
+
+        /// <summary>Copies a Java array's items into a managed array.</summary>
+        public static void CopyArray<T>(IntPtr src, T[] dest)
+        {
+            var java = (Array)JavaVM.Deref(src);
+            for (var i = 0; i < dest.Length && i < java.Length; i++)
+                dest[i] = (T)JavaVM.ToManaged(java.GetValue(i), typeof(T));
+        }
+
+        /// <summary>Copies a managed array's items into a Java array.</summary>
+        public static void CopyArray<T>(T[] src, IntPtr dest) => CopyArray(src, (Array)JavaVM.Deref(dest));
+
+        static void CopyArray<T>(T[] src, Array java)
+        {
+            for (var i = 0; i < src.Length && i < java.Length; i++)
+                java.SetValue(JavaVM.ToJava(src[i]), i);
         }
 
         /// <summary>A Java array as a managed one of that element type.</summary>

@@ -11,6 +11,7 @@ namespace Android.Runtime
         readonly JniArgumentValue value;
 
         public JValue(bool value) { this.value = new JniArgumentValue(value); }
+        public JValue(short value) { this.value = new JniArgumentValue(value); }
         public JValue(int value) { this.value = new JniArgumentValue(value); }
         public JValue(long value) { this.value = new JniArgumentValue(value); }
         public JValue(IntPtr value) { this.value = new JniArgumentValue(value); }

@@ -7,7 +7,7 @@ using Jvm;
 namespace Java.Lang
 {
     [Register("java/lang/Throwable", DoNotGenerateAcw = true)]
-    public class Throwable : Exception, IJavaObject, IJavaPeerable
+    public class Throwable : System.Exception, IJavaObject, IJavaPeerable
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Throwable", typeof(Throwable));
 
@@ -23,6 +23,10 @@ namespace Java.Lang
         public JniObjectReference PeerReference => new JniObjectReference(handle);
 
         public virtual JniPeerMembers JniPeerMembers => _members;
+
+        protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        protected virtual Type ThresholdType => _members.ManagedPeerType;
 
         public void Dispose()
         {

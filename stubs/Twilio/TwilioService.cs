@@ -1,6 +1,6 @@
-// Stand-in of the network side of Twilio's chat SDK: requests to the chat service of the backend
-// stand-in (its /twilio API, under the app's setting SOLNOVIO_SERVER) with the client's access
-// token, and the stream of events the service sends the client.
+// Stand-in of the network side of Twilio's chat and video SDKs: requests to the Twilio services of
+// the backend stand-in (its /twilio API, under the app's setting SOLNOVIO_SERVER) with the client's
+// access token, and the stream of events the service sends the client.
 using System;
 using System.IO;
 using System.Net.Http;
@@ -10,9 +10,9 @@ using System.Text.Json.Nodes;
 using System.Threading;
 using System.Threading.Tasks;
 
-namespace Stubs.Twilio.Chat
+namespace Stubs.Twilio
 {
-    /// <summary>An error the chat service answered (its code, message and HTTP status).</summary>
+    /// <summary>An error the Twilio service answered (its code, message and HTTP status).</summary>
     public sealed class ServiceError : Exception
     {
         public ServiceError(int code, string message, int status) : base(message)
@@ -26,14 +26,14 @@ namespace Stubs.Twilio.Chat
         public int Status { get; }
     }
 
-    internal sealed class ChatService
+    internal sealed class TwilioService
     {
         static readonly HttpClient http = new HttpClient();
         static readonly HttpClient stream = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
 
         readonly string root;
 
-        public ChatService(string token)
+        public TwilioService(string token)
         {
             var server = Environment.GetEnvironmentVariable("SOLNOVIO_SERVER");
             root = (string.IsNullOrEmpty(server) ? "http://127.0.0.1:5080" : server).TrimEnd('/') + "/twilio/";
@@ -62,22 +62,23 @@ namespace Stubs.Twilio.Chat
                 }
                 catch (HttpRequestException e)
                 {
-                    throw new ServiceError(0, "The chat service can't be reached: " + e.Message, 0);
+                    throw new ServiceError(0, "The Twilio service can't be reached: " + e.Message, 0);
                 }
             }
         }
 
         /// <summary>
-        /// Reads the service's events (server-sent, one JSON object each) until stopped, opening the
-        /// stream again after the last event seen when it breaks; tells when it is (dis)connected.
+        /// Reads the service's events (server-sent, one JSON object each, at the path given) until
+        /// stopped, opening the stream again after the last event seen when it breaks; tells when it
+        /// is (dis)connected.
         /// </summary>
-        public async Task Listen(Func<long> after, Action<JsonNode> onEvent, Action<bool> connected, CancellationToken stop)
+        public async Task Listen(Func<long> after, Action<JsonNode> onEvent, Action<bool> connected, CancellationToken stop, string events = "events")
         {
             while (!stop.IsCancellationRequested)
             {
                 try
                 {
-                    using (var request = Request(HttpMethod.Get, "events?after=" + after()))
+                    using (var request = Request(HttpMethod.Get, events + "?after=" + after()))
                     using (var response = await stream.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, stop))
                     {
                         response.EnsureSuccessStatusCode();

@@ -1,0 +1,36 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Tvi.Webrtc {
+	// Metadata.xml XPath class reference: path="/api/package[@name='tvi.webrtc']/class[@name='EncodedImage']"
+	/// <summary>
+	/// An encoded video frame, as a video encoder gives it and a decoder takes it.
+	/// </summary>
+	[global::Android.Runtime.Register ("tvi/webrtc/EncodedImage", DoNotGenerateAcw=true)]
+	public sealed partial class EncodedImage : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("tvi/webrtc/EncodedImage", typeof (EncodedImage));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal EncodedImage (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace TwilioVideo {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.twilio.video']/class[@name='BandwidthProfileMode']"
+	/// <summary>
+	/// How a room shares its bandwidth among video tracks, as VideoBandwidthProfileOptions reports
+	/// it.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/twilio/video/BandwidthProfileMode", DoNotGenerateAcw=true)]
+	public sealed partial class BandwidthProfileMode : global::Java.Lang.Enum {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/twilio/video/BandwidthProfileMode", typeof (BandwidthProfileMode));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal BandwidthProfileMode (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
