@@ -18,17 +18,17 @@ namespace Stubs.Backend
         public string sid { get; set; }
         public string uniqueName { get; set; }
         public DateTime dateCreated { get; set; } = DateTime.UtcNow;
-        public List<VideoParticipant> participants { get; set; } = new List<VideoParticipant>();
+        public List<RoomParticipant> participants { get; set; } = new List<RoomParticipant>();
     }
 
-    public class VideoParticipant
+    public class RoomParticipant
     {
         public string sid { get; set; }
         public string identity { get; set; }
-        public List<VideoTrack> tracks { get; set; } = new List<VideoTrack>();
+        public List<RoomTrack> tracks { get; set; } = new List<RoomTrack>();
     }
 
-    public class VideoTrack
+    public class RoomTrack
     {
         public string sid { get; set; }
         public string name { get; set; }
@@ -93,7 +93,7 @@ namespace Stubs.Backend
                         Leave(store, found, participant);
                     if (!store.Video.Rooms.Contains(found))
                         store.Video.Rooms.Add(found);
-                    participant = new VideoParticipant { sid = "PA" + Guid.NewGuid().ToString("N"), identity = identity };
+                    participant = new RoomParticipant { sid = "PA" + Guid.NewGuid().ToString("N"), identity = identity };
                     foreach (var track in body["tracks"] as JsonArray ?? new JsonArray())
                         participant.tracks.Add(Track(track as JsonObject ?? new JsonObject()));
                     found.participants.Add(participant);
@@ -178,10 +178,10 @@ namespace Stubs.Backend
         static VideoRoom Find(Store store, string sidOrName) =>
             store.Video.Rooms.FirstOrDefault(r => r.sid == sidOrName || r.uniqueName == sidOrName);
 
-        static VideoTrack Track(JsonObject body)
+        static RoomTrack Track(JsonObject body)
         {
             var kind = body.Text("kind") == "audio" ? "audio" : "video";
-            return new VideoTrack
+            return new RoomTrack
             {
                 sid = "MT" + Guid.NewGuid().ToString("N"),
                 kind = kind,
@@ -193,7 +193,7 @@ namespace Stubs.Backend
         }
 
         /// <summary>A participant leaves: the others are told; the room ends with its last participant.</summary>
-        static void Leave(Store store, VideoRoom room, VideoParticipant participant)
+        static void Leave(Store store, VideoRoom room, RoomParticipant participant)
         {
             room.participants.Remove(participant);
             Publish(store, room, "participantDisconnected", Others(room, participant.identity), new JsonObject { ["participant"] = Json(participant) });
@@ -227,7 +227,7 @@ namespace Stubs.Backend
             return refused == null;
         }
 
-        static bool Participant(HttpRequest request, Store store, string room, string identity, out VideoRoom found, out VideoParticipant participant, out IResult refused)
+        static bool Participant(HttpRequest request, Store store, string room, string identity, out VideoRoom found, out RoomParticipant participant, out IResult refused)
         {
             found = null;
             participant = null;
@@ -264,7 +264,7 @@ namespace Stubs.Backend
                         if (after < 0) after = store.Video.LastEventId;
                         events = store.Video.Events.Where(e => e.id > after && e.to.Contains(identity) && (string)e.json["room"] == room).ToList();
                         changed = store.Video.Changed.Task;
-                        foreach (var participant in Find(store, room)?.participants.Where(p => p.identity != identity) ?? Enumerable.Empty<VideoParticipant>())
+                        foreach (var participant in Find(store, room)?.participants.Where(p => p.identity != identity) ?? Enumerable.Empty<RoomParticipant>())
                         {
                             foreach (var track in participant.tracks.Where(t => t.kind == "video" && t.enabled))
                             {
@@ -329,14 +329,14 @@ namespace Stubs.Backend
             ["participants"] = new JsonArray(room.participants.Select(p => (JsonNode)Json(p)).ToArray()),
         };
 
-        static JsonObject Json(VideoParticipant participant) => new JsonObject
+        static JsonObject Json(RoomParticipant participant) => new JsonObject
         {
             ["sid"] = participant.sid,
             ["identity"] = participant.identity,
             ["tracks"] = new JsonArray(participant.tracks.Select(t => (JsonNode)Json(t)).ToArray()),
         };
 
-        static JsonObject Json(VideoTrack track) => new JsonObject
+        static JsonObject Json(RoomTrack track) => new JsonObject
         {
             ["sid"] = track.sid,
             ["name"] = track.name,
