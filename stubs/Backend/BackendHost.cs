@@ -78,6 +78,7 @@ namespace Stubs.Backend
             UserSettings.Map(app.MapGroup("/main"), store);
             ClinicTips.Map(app.MapGroup("/clinic"), store);
             S3.Map(app.MapGroup("/s3"), store);
+            TwilioVideo.Map(app.MapGroup("/twilio"), store);
             return app;
         }
     }
