@@ -1,5 +1,6 @@
 using Android.App;
 using Android.OS;
+using SolnoVio.Twilio;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
@@ -13,6 +14,7 @@ namespace SolnoVio.Droid
             base.OnCreate(savedInstanceState);
 
             Forms.Init(this, savedInstanceState);
+            CrossTwilioVideo.Init(() => new TwilioVideoService(this));
             LoadApplication(new App());
         }
 

@@ -1,6 +1,6 @@
 // Builds the stand-in server: each host of the app's Endpoints is served under a path that starts
 // with its host name (as the app's SOLNOVIO_SERVER setting maps it), rewritten here to a short area
-// prefix (/main, /rpm, /eht, /hrm, /clinic, /bitrix, /s3).
+// prefix (/main, /rpm, /eht, /ehtrest, /hrm, /clinic, /bitrix, /s3).
 using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -30,6 +30,9 @@ namespace Stubs.Backend
             ("/contact-center.memberportal.example/", "/bitrix/"),
             ("/uat.contact-center.memberportal.example/", "/bitrix/"),
             ("/s3.amazonaws.com/", "/s3/"),
+            ("/patient-records.example/ehealthtracker-rest/", "/ehtrest/"),
+            ("/dev.patient-records.example/ehealthtracker-rest/", "/ehtrest/"),
+            ("/uat.patient-records.example/ehealthtracker-rest/", "/ehtrest/"),
         };
 
         public static readonly JsonSerializerOptions Json = new JsonSerializerOptions { PropertyNamingPolicy = null };
@@ -79,6 +82,7 @@ namespace Stubs.Backend
             ClinicTips.Map(app.MapGroup("/clinic"), store);
             S3.Map(app.MapGroup("/s3"), store);
             TwilioVideo.Map(app.MapGroup("/twilio"), store);
+            EhtRest.Map(app.MapGroup("/ehtrest"), store);
             return app;
         }
     }

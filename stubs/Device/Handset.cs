@@ -94,7 +94,7 @@ namespace Stubs.Device
             var shown = Show(resumed ? StartQuiet : Quiet);
             resumed = false;
             if (Closed) shown = "(the app closed)";
-            return error != null ? error + Environment.NewLine + shown : shown;
+            return error != null ? error + System.Environment.NewLine + shown : shown;
         }
 
         Target Find(string number)

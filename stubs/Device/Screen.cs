@@ -1,5 +1,6 @@
 // Draws what the phone shows as text: the top page (or popup, or dialog), its title, then each
-// visible element in order, numbered where a user can act on it.
+// visible element in order, numbered where a user can act on it; a view drawn by a platform
+// renderer as its native view tells.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -282,6 +283,13 @@ namespace Stubs.Device
                 case XamForms.Controls.Calendar calendar:
                     DrawCalendar(calendar);
                     return;
+            }
+            // A view its platform renderer draws shows what the renderer's native view tells.
+            var native = Platform.GetRenderer(element as VisualElement)?.View;
+            if (native != null)
+            {
+                Line(Name(element) + ": " + native);
+                return;
             }
             var tapAction = TapAction(element as View);
             if (tapAction != null)

@@ -1,6 +1,7 @@
 // Stand-in of what Xamarin.Forms' Android renderers do for pages: the page on screen is enabled
 // for the platform and gets Appearing; a page that leaves the screen gets Disappearing. A scroll
-// view on screen scrolls where it is asked to and reports the scroll finished.
+// view on screen scrolls where it is asked to and reports the scroll finished. A view of the app's
+// pages whose type has a registered renderer gets one, until it leaves the app's pages.
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -11,6 +12,7 @@ namespace Xamarin.Forms.Platform.Android
     {
         static List<Page> shown = new List<Page>();
         static readonly ConditionalWeakTable<ScrollView, object> scrolling = new ConditionalWeakTable<ScrollView, object>();
+        static List<VisualElement> rendered = new List<VisualElement>();
 
         /// <summary>The pages on screen, outermost first: containers, then the page they show.</summary>
         public static List<Page> OnScreen(Page root)
@@ -50,6 +52,27 @@ namespace Xamarin.Forms.Platform.Android
             shown = now;
             foreach (var page in now)
                 Scrolls(page);
+            Renderers();
+        }
+
+        /// <summary>Makes the renderers of views that came into the app's pages; lets go of those that left.</summary>
+        static void Renderers()
+        {
+            var views = new List<VisualElement>();
+            void Walk(Element element)
+            {
+                if (element is VisualElement visual && Platform.RendererType(visual.GetType()) != null)
+                    views.Add(visual);
+                foreach (var child in ((IElementController)element).LogicalChildren)
+                    Walk(child);
+            }
+            if (Application.Current?.MainPage != null)
+                Walk(Application.Current.MainPage);
+            foreach (var gone in rendered.Where(v => !views.Contains(v)))
+                Platform.Release(gone);
+            foreach (var view in views.Where(v => Platform.GetRenderer(v) == null))
+                Platform.CreateRendererWithContext(view, Forms.Context);
+            rendered = views;
         }
 
         static void Scrolls(Element element)

@@ -192,6 +192,31 @@ namespace Stubs.Twilio.Chat
             public int getValue() => ordinal();
         }
 
+        /// <summary>What changed in a channel, as the client listener's onChannelUpdated tells it.</summary>
+        [JavaClass("com/twilio/chat/Channel$UpdateReason")]
+        public sealed class UpdateReason : JavaEnum
+        {
+            [Jni("Lcom/twilio/chat/Channel$UpdateReason;")]
+            public static readonly UpdateReason STATUS = new UpdateReason("STATUS", 0);
+            [Jni("Lcom/twilio/chat/Channel$UpdateReason;")]
+            public static readonly UpdateReason LAST_CONSUMED_MESSAGE_INDEX = new UpdateReason("LAST_CONSUMED_MESSAGE_INDEX", 1);
+            [Jni("Lcom/twilio/chat/Channel$UpdateReason;")]
+            public static readonly UpdateReason UNIQUE_NAME = new UpdateReason("UNIQUE_NAME", 2);
+            [Jni("Lcom/twilio/chat/Channel$UpdateReason;")]
+            public static readonly UpdateReason FRIENDLY_NAME = new UpdateReason("FRIENDLY_NAME", 3);
+            [Jni("Lcom/twilio/chat/Channel$UpdateReason;")]
+            public static readonly UpdateReason ATTRIBUTES = new UpdateReason("ATTRIBUTES", 4);
+            [Jni("Lcom/twilio/chat/Channel$UpdateReason;")]
+            public static readonly UpdateReason LAST_MESSAGE = new UpdateReason("LAST_MESSAGE", 5);
+            [Jni("Lcom/twilio/chat/Channel$UpdateReason;")]
+            public static readonly UpdateReason NOTIFICATION_LEVEL = new UpdateReason("NOTIFICATION_LEVEL", 6);
+
+            UpdateReason(string name, int ordinal) : base(name, ordinal) { }
+
+            [Jni("()I")]
+            public int getValue() => ordinal();
+        }
+
         [JavaClass("com/twilio/chat/Channel$ChannelStatus")]
         public sealed class ChannelStatus : JavaEnum
         {

@@ -1,6 +1,6 @@
 // Stand-in of com.twilio.chat.ChatClient (Java side of Twilio's chat SDK): a client made from an
 // access token, its channels, and the events the chat service streams to it, handed to the client
-// and channel listeners on the main thread.
+// and channel listeners on the main thread (a new message also updates its channel's last message).
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -115,6 +115,8 @@ namespace Stubs.Twilio.Chat
                 {
                     case "messageAdded":
                         channel.Fire("onMessageAdded.(Lcom/twilio/chat/Message;)V", new Message(channel, e["message"]));
+                        if (listener != null)
+                            JavaVM.Call(listener, "onChannelUpdated.(Lcom/twilio/chat/Channel;Lcom/twilio/chat/Channel$UpdateReason;)V", channel, Channel.UpdateReason.LAST_MESSAGE);
                         break;
                     case "memberAdded":
                         channel.Fire("onMemberAdded.(Lcom/twilio/chat/Member;)V", new Member(e["member"]));

@@ -43,6 +43,13 @@ namespace SolnoVio.Pages.VideoCall
 
 
 
+        protected override bool OnBackButtonPressed()
+        {
+            // The call has no hang-up button: Android's back key hangs up.
+            ViewModel.HangUp();
+            return true;
+        }
+
         void OnSubscribedToVideoTrack(object participant, int index)
         {
             Console.WriteLine("PageVideoCall: OnSubscribedToVideoTrack");

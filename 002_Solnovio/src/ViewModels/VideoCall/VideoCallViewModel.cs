@@ -36,6 +36,8 @@ namespace SolnoVio.ViewModels.VideoCall
             IsBusy = true;
             var token = await operServices.getTwilioToken(new TwilioRequest { identity = user.username, uniqueName = roomName, type = "video" });
             IsBusy = false;
+            if (ended)
+                return;
             if (!token.success || token.data == null || string.IsNullOrEmpty(token.data.token))
             {
                 UserDialogs.Instance.Toast("No fue posible conectar la videollamada");
@@ -63,6 +65,11 @@ namespace SolnoVio.ViewModels.VideoCall
             if (total == 0)
                 Device.BeginInvokeOnMainThread(() => End(true));
         }
+
+        /// <summary>
+        /// The user hangs up (Android's back key on the call's page).
+        /// </summary>
+        public void HangUp() => End(true);
 
         /// <summary>
         /// Stops listening, releases the audio device, leaves the room if still in it and returns

@@ -9,6 +9,8 @@ namespace Android.App
     {
         public bool IsFinishing { get; private set; }
 
+        public Android.Views.Window Window { get; } = new Android.Views.Window();
+
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
         protected virtual void OnRestart() { }
