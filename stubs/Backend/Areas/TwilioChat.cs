@@ -51,14 +51,31 @@ namespace Stubs.Backend
         public JsonObject json;
     }
 
-    public class ChatState
+    /// <summary>A Twilio service's events, numbered; each client's stream reads those sent to it.</summary>
+    public class EventLog
     {
-        public readonly List<ChatChannel> Channels = new List<ChatChannel>();
         public readonly List<ChatEvent> Events = new List<ChatEvent>();
         /// <summary>Completed (and replaced) each time an event is added.</summary>
         public TaskCompletionSource Changed = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
 
         public long LastEventId => Events.Count == 0 ? 0 : Events[^1].id;
+
+        /// <summary>Adds the event of that type for those identities and wakes the streams.</summary>
+        public void Publish(string type, HashSet<string> to, JsonObject json)
+        {
+            var e = new ChatEvent { id = LastEventId + 1, to = to, json = json };
+            json["id"] = e.id;
+            json["type"] = type;
+            Events.Add(e);
+            var changed = Changed;
+            Changed = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+            changed.SetResult();
+        }
+    }
+
+    public class ChatState : EventLog
+    {
+        public readonly List<ChatChannel> Channels = new List<ChatChannel>();
     }
 
     public static class TwilioChat
@@ -326,14 +343,8 @@ namespace Stubs.Backend
 
         static void Publish(Store store, ChatChannel channel, string type, HashSet<string> to, JsonObject json)
         {
-            var e = new ChatEvent { id = store.Chat.LastEventId + 1, to = to, json = json };
-            json["id"] = e.id;
-            json["type"] = type;
             json["channel"] = Json(channel);
-            store.Chat.Events.Add(e);
-            var changed = store.Chat.Changed;
-            store.Chat.Changed = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-            changed.SetResult();
+            store.Chat.Publish(type, to, json);
         }
 
         static HashSet<string> Everyone(ChatChannel channel) => channel.members.Select(m => m.identity).ToHashSet();

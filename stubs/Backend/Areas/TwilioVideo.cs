@@ -41,14 +41,9 @@ namespace Stubs.Backend
         public DateTime published = DateTime.UtcNow;
     }
 
-    public class VideoState
+    public class VideoState : EventLog
     {
         public readonly List<VideoRoom> Rooms = new List<VideoRoom>();
-        public readonly List<ChatEvent> Events = new List<ChatEvent>();
-        /// <summary>Completed (and replaced) each time an event is added.</summary>
-        public TaskCompletionSource Changed = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-
-        public long LastEventId => Events.Count == 0 ? 0 : Events[^1].id;
     }
 
     public partial class Store
@@ -299,14 +294,8 @@ namespace Stubs.Backend
 
         static void Publish(Store store, VideoRoom room, string type, HashSet<string> to, JsonObject json)
         {
-            var e = new ChatEvent { id = store.Video.LastEventId + 1, to = to, json = json };
-            json["id"] = e.id;
-            json["type"] = type;
             json["room"] = room.uniqueName;
-            store.Video.Events.Add(e);
-            var changed = store.Video.Changed;
-            store.Video.Changed = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-            changed.SetResult();
+            store.Video.Publish(type, to, json);
         }
 
         static HashSet<string> Others(VideoRoom room, string identity) =>
