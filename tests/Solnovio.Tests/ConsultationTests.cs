@@ -55,8 +55,10 @@ namespace Solnovio.Tests
         }
 
         [Fact]
-        public void NonMemberFindsAClinicNearbyAndBooksAConsultation()
+        public void NonMemberFindsAClinicNearbyAndBooksAConsultationAtAFreeHour()
         {
+            var day = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+            server.Store.Bookings.Add(new Stubs.Backend.ClinicBooking { clinicaId = "1201", usuarioId = "9", paciente = "Otro", fecha = day, hora = "09:00" });
             using var phone = Start();
             phone.SignIn("carlos.ruiz", "Solnovio1!");
             phone.Tap("Después");
@@ -75,12 +77,18 @@ namespace Solnovio.Tests
             Assert.StartsWith("== Programar consulta ==", phone.Tap("Programar consulta"));
             Assert.Contains("Andrea Salazar Pérez 1043", phone.Screen);
             Assert.Contains("toast: Selecciona la fecha y la hora de tu cita", phone.Tap("Siguiente"));
-            phone.Do($"date {phone.Number("calendar")} {DateTime.Today.AddDays(1):yyyy-MM-dd}");
+            phone.Do($"date {phone.Number("calendar")} {day}");
+            phone.Tap("09:00");
+            phone.Tap("Siguiente");
+            var taken = phone.Tap("btnaccept");
+            Assert.Contains("toast: No se pudo programar tu consulta", taken);
+            Assert.DoesNotContain("Confirmar consulta", taken);
             phone.Tap("09:20");
             var confirm = phone.Tap("Siguiente");
             Assert.Contains("Confirmar consulta", confirm);
             Assert.Contains("9:20 AM", confirm);
             Assert.Contains("¡Consulta programada!", phone.Tap("btnaccept"));
+            Assert.Contains(server.Store.Bookings, b => b.clinicaId == "1201" && b.usuarioId != "9" && b.paciente == "Carlos Ruiz" && b.fecha == day && b.hora == "09:20");
             Assert.StartsWith("== Inicio ==", phone.Tap("Entendido"));
         }
 

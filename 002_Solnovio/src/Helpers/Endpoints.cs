@@ -337,6 +337,7 @@ namespace SolnoVio.Helpers
 
         public static readonly string ClinicsScheduleUri = $"{ClinicHost}api_mc/1.0/clinics/schedule/{{0}}";
         public static readonly string ClinicsAddressUri = $"{ClinicHost}api_mc/1.0/clinics/address/{{0}}";
+        public static readonly string ClinicsBookingUri = $"{ClinicHost}api_mc/1.0/clinics/booking/{{0}}";
 
         public static readonly string SearchByMail = $"{ClinicHost}api_mc/search_user_mail";
         public static readonly string SearchByUser = $"{ClinicHost}api_mc/search_user_name";

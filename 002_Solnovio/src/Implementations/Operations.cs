@@ -530,6 +530,21 @@ namespace SolnoVio.Implementations
             return new ServicesFactory().FactoryService<JObject>(string.Format(Endpoints.ClinicsAddressUri, clinicId), HttpMethod.Get, null, false);
         }
 
+        public Task<OperResult<JObject>> BookClinicConsultation(string clinicId, string patientId, string patientName, string date, string hour)
+        {
+            var request = new[] {
+                        new KeyValuePair<string, string>("usuarioId", patientId),
+                        new KeyValuePair<string, string>("paciente", patientName),
+                        new KeyValuePair<string, string>("fecha", date),
+                        new KeyValuePair<string, string>("hora", hour),
+                    };
+
+            var header = new Dictionary<string, string>();
+            header.Add("Content-Type", "multipart/form-data");
+
+            return new ServicesFactory().FactoryService<JObject>(string.Format(Endpoints.ClinicsBookingUri, clinicId), HttpMethod.Post, request, false, header);
+        }
+
         public Task<OperResult<Membership>> getMembershipDetail(string id)
         {
             return new ServicesFactory().FactoryService<Membership>(string.Format(Endpoints.membershipdetailUri, id), HttpMethod.Get, null, true);

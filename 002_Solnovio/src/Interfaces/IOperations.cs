@@ -130,6 +130,7 @@ namespace SolnoVio.Interfaces
         Task<OperResult<JObject>> GetClinicsToken();
         Task<OperResult<JObject>> GetClinicSchedule(string clinicId);
         Task<OperResult<JObject>> GetClinicAddress(string clinicId);
+        Task<OperResult<JObject>> BookClinicConsultation(string clinicId, string patientId, string patientName, string date, string hour);
         Task<OperResult<Membership>> getMembershipDetail(string id);
         Task<OperResult<List<Tema>>> getSurveyTemas(int type);
         Task<OperResult<List<Pregunta>>> GetSurveyPreguntas(int numEncuesta, int idTema);

@@ -1,5 +1,6 @@
 // The clinic host's clinics and consultations: the clinics near a position, a
-// clinic's address and doctor's shift, and a patient's consultation records and prescriptions.
+// clinic's address and doctor's shift, its booked visits, and a patient's consultation records
+// and prescriptions.
 using System.Globalization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
@@ -26,6 +27,18 @@ namespace Stubs.Backend
         public string SHIFT_END { get; set; }
         /// <summary>The app marks the Sundays on its calendar unless this is "AAA".</summary>
         public string TIPO { get; set; }
+    }
+
+    /// <summary>A visit booked at a clinic, held in memory.</summary>
+    public class ClinicBooking
+    {
+        public string clinicaId { get; set; }
+        public string usuarioId { get; set; }
+        public string paciente { get; set; }
+        /// <summary>"yyyy-MM-dd".</summary>
+        public string fecha { get; set; }
+        /// <summary>"HH:mm".</summary>
+        public string hora { get; set; }
     }
 
     /// <summary>A consultation in the records system, under the patient's ehtId.</summary>
@@ -80,6 +93,7 @@ namespace Stubs.Backend
     {
         public List<ClinicOffice> Clinics { get; set; } = new List<ClinicOffice>();
         public List<ConsultationRecord> Consultations { get; set; } = new List<ConsultationRecord>();
+        public List<ClinicBooking> Bookings { get; } = new List<ClinicBooking>();
 
         public ClinicOffice Office(string id) => Clinics.FirstOrDefault(c => c.ID_EMPRESA == id);
     }
@@ -165,6 +179,38 @@ namespace Stubs.Backend
                     var office = store.Office(id);
                     if (office == null) return Http.Json(new { message = "Clínica no encontrada" }, 404);
                     return Http.Json(new { data = new { item = office.horario } });
+                }
+            });
+
+            clinic.MapPost("api_mc/1.0/clinics/booking/{id}", async (HttpRequest request, string id) =>
+            {
+                var form = request.HasFormContentType ? await request.ReadFormAsync() : null;
+                var booking = new ClinicBooking
+                {
+                    clinicaId = id,
+                    usuarioId = form?["usuarioId"].ToString(),
+                    paciente = form?["paciente"].ToString(),
+                    fecha = form?["fecha"].ToString(),
+                    hora = form?["hora"].ToString(),
+                };
+                if (new[] { booking.usuarioId, booking.paciente, booking.fecha, booking.hora }.Any(string.IsNullOrEmpty))
+                    return Http.Json(new { message = "Se requieren usuarioId, paciente, fecha y hora" }, 400);
+                lock (store)
+                {
+                    if (store.Office(id) == null) return Http.Json(new { message = "Clínica no encontrada" }, 404);
+                    if (store.Bookings.Any(b => b.clinicaId == id && b.fecha == booking.fecha && b.hora == booking.hora))
+                        return Http.Json(new { message = "El horario ya está ocupado" }, 409);
+                    store.Bookings.Add(booking);
+                    return Http.Json(new { data = new { item = booking } });
+                }
+            });
+
+            clinic.MapGet("api_mc/1.0/clinics/booking/{id}", (string id) =>
+            {
+                lock (store)
+                {
+                    if (store.Office(id) == null) return Http.Json(new { message = "Clínica no encontrada" }, 404);
+                    return Http.Json(new { data = new { item = store.Bookings.Where(b => b.clinicaId == id).ToList() } });
                 }
             });
 

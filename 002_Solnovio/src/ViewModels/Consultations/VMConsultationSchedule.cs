@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
 using SolnoVio.Helpers;
+using SolnoVio.Implementations;
 using SolnoVio.Models.Consultation;
 using Xamarin.Forms;
 
@@ -11,16 +12,18 @@ namespace SolnoVio.ViewModels.Consultations
     /// <summary>
     /// Date and time choice for a visit to a clinic. "Siguiente" asks for confirmation, "ACEPTAR"
     /// shows the booked visit and "Cancelar" a reminder to see a doctor; "Entendido" closes
-    /// either. The server offers no booking request, so the booking stays on the device.
+    /// either. "ACEPTAR" books the visit with the clinic.
     /// </summary>
     public class VMConsultationSchedule : ViewModelMaster
     {
         DateTime? selectedDate;
         Hour selectedHour;
+        readonly ConsultingRoom room;
 
         public VMConsultationSchedule(INavigation navigation, ConsultingRoom room)
         {
             Navigation = navigation;
+            this.room = room;
         }
 
         #region Properties
@@ -80,7 +83,7 @@ namespace SolnoVio.ViewModels.Consultations
 
         Command commandConfirmDdate;
         public const string CommandConfirmDdatePropertyName = "CommandConfirmDdate";
-        public Command CommandConfirmDdate => commandConfirmDdate ?? (commandConfirmDdate = new Command(ExecuteCommandConfirmDate));
+        public Command CommandConfirmDdate => commandConfirmDdate ?? (commandConfirmDdate = new Command(async () => await ExecuteCommandConfirmDate()));
 
         Command commandCancel;
         public const string CommandCancelPropertyName = "CommandCancel";
@@ -128,10 +131,18 @@ namespace SolnoVio.ViewModels.Consultations
             IsVisibleConfirmDate = true;
         }
 
-        void ExecuteCommandConfirmDate()
+        async Task ExecuteCommandConfirmDate()
         {
+            var user = Mclub.Session.CurrentUser;
+            UserDialogs.Instance.ShowLoading();
+            var result = await new Operations().BookClinicConsultation(room.id, user.usuarioId, $"{user.nombre} {user.apPaterno}".Trim(),
+                selectedDate.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), selectedHour.hour);
+            UserDialogs.Instance.HideLoading();
             IsVisibleConfirmDate = false;
-            IsVisibleSuccess = true;
+            if (result.success)
+                IsVisibleSuccess = true;
+            else
+                UserDialogs.Instance.Toast("No se pudo programar tu consulta");
         }
 
         void ExecuteCommandCancel()
