@@ -79,10 +79,18 @@ namespace SolnoVio.Droid
             channel.MemberDeleted += OnMemberDeleted;
             if (channel.Status == Channel.ChannelStatus.Joined)
             {
-                ChannelCreatedEvent?.Invoke(this, new ChannelCreatedEventArgs(true));
+                Joined();
                 return;
             }
-            channel.Join(new Status(() => ChannelCreatedEvent?.Invoke(this, new ChannelCreatedEventArgs(true)), NotJoined));
+            channel.Join(new Status(Joined, NotJoined));
+        }
+
+        /// <summary>The members already in the channel are told as those who join later are.</summary>
+        void Joined()
+        {
+            ChannelCreatedEvent?.Invoke(this, new ChannelCreatedEventArgs(true));
+            foreach (var member in channel.Members.MembersList)
+                ChatTwilioManager.MemberJoined(member);
         }
 
         void NotJoined(ErrorInfo error)

@@ -32,5 +32,15 @@ namespace Com.Twilio.Chat {
 		internal Members (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		public unsafe global::System.Collections.Generic.IList<global::Com.Twilio.Chat.Member> MembersList {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.twilio.chat']/class[@name='Members']/method[@name='getMembersList' and count(parameter)=0]"
+			[Register ("getMembersList", "()Ljava/util/List;", "")]
+			get {
+				const string __id = "getMembersList.()Ljava/util/List;";
+				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
+				return global::Android.Runtime.JavaList<global::Com.Twilio.Chat.Member>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }

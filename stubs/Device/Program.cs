@@ -3,6 +3,7 @@
 // home, answer text, show, quit) and shows the screen after each, followed by an empty line. What
 // the app itself writes to the console is its log, as logcat on a phone: it goes to standard error.
 using System;
+using System.Globalization;
 
 namespace Stubs.Device
 {
@@ -10,6 +11,12 @@ namespace Stubs.Device
     {
         public static int Main()
         {
+            // A phone of the app's users runs in Spanish (Mexico), whose numbers have two decimals
+            // (this machine's culture data gives three).
+            var culture = (CultureInfo)CultureInfo.GetCultureInfo("es-MX").Clone();
+            culture.NumberFormat.NumberDecimalDigits = 2;
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture =
+                CultureInfo.CurrentUICulture = culture;
             var screen = Console.Out;
             Console.SetOut(Console.Error);
             var handset = new Handset();

@@ -95,6 +95,9 @@ namespace Solnovio.Tests
             Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, Bytes((string)sent["body"]));
             Assert.Contains("image " + sent["body"], Until(phone, "image " + sent["body"]));
 
+            // The doctor calls, then ends the consultation while the phone rings.
+            Call("luis.lopez");
+            Until(phone, "== popup: IncomingCallPopup ==");
             Doctor(HttpMethod.Delete, "channels/luis.lopez");
             Assert.Contains("La consulta ha finalizado", Until(phone, "La consulta ha finalizado"));
             Assert.StartsWith("== Perfil ==", phone.Do("answer OK"));
@@ -104,8 +107,11 @@ namespace Solnovio.Tests
         public void DoctorCallsThePatientRejectsThenAnswersSeesTheDoctorAndTheCallEnds()
         {
             using var phone = Start();
-            OpenChat(phone, "mario.vega");
+            // The doctor is in the channel before the patient opens the chat.
+            Doctor(HttpMethod.Post, "channels", new { identity = "dra.ruiz", uniqueName = "mario.vega", type = "private" });
             Doctor(HttpMethod.Post, "channels/mario.vega/members", new { identity = "dra.ruiz" });
+            OpenChat(phone, "mario.vega");
+            Assert.DoesNotContain("En breve un médico", Until(phone, "Dr. dra.ruiz se ha unido"));
             Call("mario.vega");
             Assert.Contains("Te está llamando por videollamada", Until(phone, "== popup: IncomingCallPopup =="));
             Assert.DoesNotContain("IncomingCallPopup", phone.Tap("Rechazar"));

@@ -36,6 +36,7 @@ namespace Solnovio.Tests
             var records = phone.Tap("Verificar");
             Assert.StartsWith("== popup: PickExpedientPopup ==", records);
             Assert.Contains("Marta López García", records);
+            Assert.Contains("11/02/1960", records);
             phone.Do("row 1 0");
             Assert.Contains("Usuario agregado a la lista de compra", phone.Tap("Sincronizar"));
             phone.Tap("Guardar");

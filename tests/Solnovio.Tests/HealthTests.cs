@@ -104,8 +104,10 @@ namespace Solnovio.Tests
             using (var phone = Start(data))
             {
                 phone.SignIn("ana.lopez", "Solnovio1!");
-                // No survey on record: the results can't be shown.
-                Assert.Contains("no podemos mostrarte los resultados", phone.Tap("Mis resultados"));
+                var results = phone.Tap("Mis resultados");
+                Assert.Contains("Default", results);
+                Assert.Contains("Peso saludable", results);
+                phone.Do("back");
                 var tips = phone.Tap("Mi programa de salud");
                 Assert.StartsWith("== Mi programa ==", tips);
                 Assert.Contains("Arma un plato saludable", tips);
@@ -118,6 +120,7 @@ namespace Solnovio.Tests
                 Assert.Contains("img_solnovio_full_heart", phone.Do("tap " + heart.Substring(1, heart.IndexOf(']') - 1)));
                 Assert.Contains(5, server.Store.FavoriteTips[101]);
                 Assert.Contains("Camina 30 minutos", phone.Tap("Favoritos"));
+                Assert.Contains("(menu open)", phone.Tap("img_solnovio_profile"));
             }
             using (var phone = Start())
             {

@@ -207,6 +207,8 @@ namespace Solnovio.Tests
             var home = phone.Tap("Ir a Inicio");
             Assert.Contains("Membresía digital", home);
             Assert.Contains("SNV00701010101", home);
+            Assert.Contains("(menu open)", phone.Tap("img_solnovio_profile"));
+            Assert.Contains("Membresía empresarial\nEmpresarial\n", phone.Do("row 1 1"));
         }
 
         [Fact]
@@ -218,7 +220,7 @@ namespace Solnovio.Tests
             var membership = phone.Do("row 1 1");
             Assert.StartsWith("== Mi membresía ==", membership);
             Assert.Contains("- Luis López", membership);
-            Assert.Contains("15, 2026", membership);
+            Assert.Contains("enero 15, 2026", membership);
             Assert.Contains("15, 2027", membership);
             Assert.Contains("$199 al mes", membership);
         }

@@ -41,7 +41,7 @@ namespace Solnovio.Tests
             using var phone = Start();
             Assert.Contains("Te quedan 2 intentos", phone.SignIn("ana.lopez", "wrong"));
             phone.Do("answer Aceptar");
-            Assert.Contains("Te quedan 1 intentos", phone.Tap("Iniciar Sesión"));
+            Assert.Contains("Te quedan 1 intento.", phone.Tap("Iniciar Sesión"));
             phone.Do("answer Aceptar");
             Assert.Contains("Cuenta bloqueada", phone.Tap("Iniciar Sesión"));
             Assert.Contains("Desbloquear cuenta", phone.Do("answer Aceptar"));
@@ -92,7 +92,7 @@ namespace Solnovio.Tests
             using var phone = Start();
             phone.SignIn("luis.lopez", "x");
             phone.Do("answer Aceptar");
-            phone.Tap("Olvidé mi contraseña");
+            Assert.Contains("te enviaremos un código de verificación", phone.Tap("Olvidé mi contraseña"));
             phone.Type("Usuario o correo", "luis.lopez");
             phone.Tap("Enviar");
             phone.Type("código de verificación", "000001");

@@ -34,6 +34,7 @@ namespace SolnoVio.MasterDetail
             Mclub.Session.vmRoot = new VMRoot(this.Navigation);
             this.IsGestureEnabled = true;
             this.BindingContext = Mclub.Session.vmRoot;
+            SetBinding(IsPresentedProperty, new Binding(VMRoot.IsPresentedPropertyName, BindingMode.TwoWay));
         }
 
         /// <summary>
@@ -53,6 +54,7 @@ namespace SolnoVio.MasterDetail
             this.Detail = new NavigationPage(Mclub.Session.CurrentPage) { BarBackgroundColor = Color.White, BarTextColor = Color.DimGray };
             Mclub.Session.vmRoot = new VMRoot(this.Navigation);
             this.BindingContext = Mclub.Session.vmRoot;
+            SetBinding(IsPresentedProperty, new Binding(VMRoot.IsPresentedPropertyName, BindingMode.TwoWay));
         }
 
         public void NavigateToItem(MenuItem Item) {

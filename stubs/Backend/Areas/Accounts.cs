@@ -130,7 +130,7 @@ namespace Stubs.Backend
                     return Refused("Tu cuenta ha sido bloqueada", false);
                 }
                 var left = store.Settings.maxFailedLogins - account.failedLogins;
-                return Refused($"Usuario y/o contraseña incorrectos. Te quedan {left} intentos.", true);
+                return Refused($"Usuario y/o contraseña incorrectos. Te quedan {left} {(left == 1 ? "intento" : "intentos")}.", true);
             }
             account.failedLogins = 0;
             return Success(store, account);

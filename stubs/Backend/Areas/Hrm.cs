@@ -1,6 +1,7 @@
 // The hrm host: the health survey. Its users (weight, height, blood type, medicines, allergies),
 // the topics and questions (seed data: Data/hrm.json), the answers given, and the risks and the
-// weight result worked out from them. A user is known by the token the host gives out.
+// weight result worked out from them. A user is known by the token the host gives out. Users and
+// surveys on record are seeded there too.
 using System.Globalization;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Http;
@@ -15,6 +16,8 @@ namespace Stubs.Backend
         public static void Map(RouteGroupBuilder hrm, Store store)
         {
             store.Survey = Store.Read<HrmSeed>(store.DataDir, "hrm.json");
+            store.HrmUsers.AddRange(store.Survey.usuarios);
+            store.HrmSurveys.AddRange(store.Survey.encuestas);
 
             hrm.MapPost("api/v2/user", async (HttpRequest request) =>
             {
@@ -273,6 +276,9 @@ namespace Stubs.Backend
         public List<HrmFactor> factores { get; set; }
         public List<HrmImcRule> imc { get; set; }
         public List<HrmWeight> peso { get; set; }
+        /// <summary>Users and surveys already on record.</summary>
+        public List<HrmUser> usuarios { get; set; } = new List<HrmUser>();
+        public List<HrmSurvey> encuestas { get; set; } = new List<HrmSurvey>();
     }
 
     public class HrmDisease

@@ -162,6 +162,15 @@ namespace Stubs.Backend
                 }
             });
 
+            twilio.MapGet("channels/{ch}/members", (string ch) =>
+            {
+                lock (store)
+                {
+                    var channel = Find(store, ch);
+                    return channel == null ? NotFound() : Answer(channel.members.Select(Json).ToList());
+                }
+            });
+
             twilio.MapDelete("channels/{ch}/members/{identity}", (HttpRequest request, string ch, string identity) =>
             {
                 lock (store)

@@ -114,6 +114,9 @@ namespace Stubs.Twilio.Chat
         [Jni("()Lcom/twilio/chat/Messages;")]
         public Messages getMessages() => messages;
 
+        [Jni("()Lcom/twilio/chat/Members;")]
+        public Members getMembers() => new Members(this);
+
         [Jni("(Lcom/twilio/chat/StatusListener;)V")]
         public void join(StatusListener listener) =>
             Callbacks.Run(listener, () =>

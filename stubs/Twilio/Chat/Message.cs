@@ -1,6 +1,6 @@
-// Stand-in of com.twilio.chat.Messages, Message, Attributes and Member (Java side of Twilio's
-// chat SDK): sending a message with a body and JSON attributes, reading the last messages or one
-// by index, and what a message and a member tell.
+// Stand-in of com.twilio.chat.Messages, Message, Attributes, Members and Member (Java side of
+// Twilio's chat SDK): sending a message with a body and JSON attributes, reading the last messages
+// or one by index, a channel's members, and what a message and a member tell.
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Text.Json.Nodes;
@@ -116,6 +116,24 @@ namespace Stubs.Twilio.Chat
         internal Attributes(string text) { this.text = string.IsNullOrEmpty(text) ? "{}" : text; }
 
         public override string toString() => text;
+    }
+
+    [JavaClass("com/twilio/chat/Members")]
+    public sealed class Members : JavaObject
+    {
+        readonly Channel channel;
+
+        internal Members(Channel channel) { this.channel = channel; }
+
+        /// <summary>The channel's members now, as a java.util.List.</summary>
+        [Jni("()Ljava/util/List;")]
+        public List<object> getMembersList()
+        {
+            var list = new List<object>();
+            foreach (var json in channel.Client.Service.Send(HttpMethod.Get, $"channels/{channel.Sid}/members").AsArray())
+                list.Add(new Member(json));
+            return list;
+        }
     }
 
     [JavaClass("com/twilio/chat/Member")]

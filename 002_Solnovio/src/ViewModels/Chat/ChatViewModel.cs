@@ -6,6 +6,7 @@ using System.Windows.Input;
 using Acr.UserDialogs;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
+using Plugin.SimpleAudioPlayer;
 using Rg.Plugins.Popup.Services;
 using Solnovio.Shared;
 using SolnoVio.AlertDialogs;
@@ -34,6 +35,7 @@ namespace SolnoVio.ViewModels.Chat
         bool hasLeft;
         bool clientCreated;
         bool channelJoined;
+        IncomingCallPopup ringing;
 
         public ChatViewModel(INavigation navigation)
         {
@@ -199,7 +201,7 @@ namespace SolnoVio.ViewModels.Chat
                 {
                     // The doctor's call request rings; answers and rejections are shown as text.
                     if (!isMine && message.Status == StatusType.REQUEST)
-                        await PopupNavigation.Instance.PushAsync(new IncomingCallPopup(Navigation, ParticipantName, message.AvatarId));
+                        await PopupNavigation.Instance.PushAsync(ringing = new IncomingCallPopup(Navigation, ParticipantName, message.AvatarId));
                 }
                 AddContent(new ChatContent { Type = ContentType.Message, Message = message }, isMine);
             });
@@ -345,6 +347,16 @@ namespace SolnoVio.ViewModels.Chat
                 DependencyService.Get<IFullscreenFlag>().EnableFullscreenMode(false);
             if (RootPage.Instance != null)
                 RootPage.Instance.IsGestureEnabled = true;
+
+            // A call still ringing stops, and the popups over the chat close with it.
+            if (ringing != null && !ringing.success)
+            {
+                ringing.success = true;
+                ringing.Vibrate(false);
+                CrossSimpleAudioPlayer.Current.Stop();
+            }
+            if (PopupNavigation.Instance.PopupStack.Count > 0)
+                await PopupNavigation.Instance.PopAllAsync();
 
             if (channelDeleted)
                 await UserDialogs.Instance.AlertAsync("La consulta ha finalizado");

@@ -75,6 +75,11 @@ namespace SolnoVio.ViewModels.ValidationCode
 
             if (!string.IsNullOrEmpty(user.membresiaId) && user.membresiaId != "NULL")
             {
+                var detail = await operServices.getMembershipDetail(user.membresiaId);
+                if (detail.data != null)
+                {
+                    user.tipoMembresia = detail.data.tipoMembresia;
+                }
                 var resLogo = await operServices.GetImageB2B(user.requisitionId);
                 if (resLogo.success && resLogo.data?["portal"]?["brand"] != null && !string.IsNullOrEmpty((string)resLogo.data["portal"]["brand"]["logo"]))
                 {
@@ -86,6 +91,7 @@ namespace SolnoVio.ViewModels.ValidationCode
             Melveto.Session.CurrentUser.requisitionId = user.requisitionId;
             Melveto.Session.CurrentUser.membresiaId = user.membresiaId;
             Melveto.Session.CurrentUser.logoB2B = user.logoB2B;
+            Melveto.Session.CurrentUser.tipoMembresia = user.tipoMembresia;
             UserDialogs.Instance.HideLoading();
 
             await WelcomeToSolnovio();
