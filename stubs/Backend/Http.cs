@@ -1,5 +1,7 @@
 // Helpers the stand-in server's endpoints share: reading bodies as the app sends them, and who
 // is calling.
+using System.Text.Encodings.Web;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Http;
 
@@ -50,5 +52,13 @@ namespace Stubs.Backend
         public static IResult Fail(string message, int status = 400) => Json(new { success = false, message, data = (object)null }, status);
 
         public static IResult Unauthorized() => Fail("Sesión no válida", 401);
+
+        /// <summary>Twilio's services write their JSON with the text as it is.</summary>
+        public static readonly JsonSerializerOptions Readable = new JsonSerializerOptions(BackendHost.Json) { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+
+        public static IResult Twilio(object value, int status = 200) => Results.Json(value, Readable, statusCode: status);
+
+        /// <summary>A Twilio service's error: { code, message, status }.</summary>
+        public static IResult TwilioError(int code, string message, int status) => Twilio(new { code, message, status }, status);
     }
 }

@@ -2,8 +2,6 @@
 // each member's client receives (a server-sent stream). The chat SDK stand-in (stubs/Twilio) calls
 // it with an access token (Authorization: Bearer); a doctor calls it with curl, naming an identity
 // in the body. Errors answer Twilio's way: { code, message, status }.
-using System.Text.Encodings.Web;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
@@ -82,8 +80,6 @@ namespace Stubs.Backend
     {
         static readonly TimeSpan TypingTime = TimeSpan.FromSeconds(5);
         /// <summary>JSON as a doctor reads it in a terminal: quotes and accents unescaped.</summary>
-        static readonly JsonSerializerOptions Readable = new JsonSerializerOptions(BackendHost.Json) { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
-
         public static void Map(RouteGroupBuilder twilio, Store store)
         {
             twilio.MapGet("connect", (HttpRequest request) =>
@@ -91,7 +87,7 @@ namespace Stubs.Backend
                 lock (store)
                 {
                     if (!Identity(request, store, null, out var identity, out var refused)) return refused;
-                    return Answer(new { identity, lastEventId = store.Chat.LastEventId });
+                    return Http.Twilio(new { identity, lastEventId = store.Chat.LastEventId });
                 }
             });
 
@@ -108,7 +104,7 @@ namespace Stubs.Backend
 
             twilio.MapGet("channels", () =>
             {
-                lock (store) return Answer(store.Chat.Channels.Select(Json).ToList());
+                lock (store) return Http.Twilio(store.Chat.Channels.Select(Json).ToList());
             });
 
             twilio.MapPost("channels", async (HttpRequest request) =>
@@ -119,9 +115,9 @@ namespace Stubs.Backend
                     if (!Identity(request, store, body.Text("identity"), out var identity, out var refused)) return refused;
                     var uniqueName = body.Text("uniqueName");
                     if (uniqueName != null && Find(store, uniqueName) != null)
-                        return Error(50307, "Channel with provided unique name already exists", 409);
+                        return Http.TwilioError(50307, "Channel with provided unique name already exists", 409);
                     var channel = Create(store, uniqueName, body.Text("friendlyName"), body.Text("type") ?? "public", identity);
-                    return Answer(Json(channel), 201);
+                    return Http.Twilio(Json(channel), 201);
                 }
             });
 
@@ -130,7 +126,7 @@ namespace Stubs.Backend
                 lock (store)
                 {
                     var channel = Find(store, ch);
-                    return channel == null ? NotFound() : Answer(Json(channel));
+                    return channel == null ? NotFound() : Http.Twilio(Json(channel));
                 }
             });
 
@@ -154,11 +150,11 @@ namespace Stubs.Backend
                     var channel = Find(store, ch);
                     if (channel == null) return NotFound();
                     var member = channel.members.FirstOrDefault(m => m.identity == identity);
-                    if (member != null) return Answer(Json(member));
+                    if (member != null) return Http.Twilio(Json(member));
                     member = new ChatMember { sid = "MB" + Guid.NewGuid().ToString("N"), identity = identity };
                     channel.members.Add(member);
                     Publish(store, channel, "memberAdded", Everyone(channel), new JsonObject { ["member"] = Json(member) });
-                    return Answer(Json(member), 201);
+                    return Http.Twilio(Json(member), 201);
                 }
             });
 
@@ -167,7 +163,7 @@ namespace Stubs.Backend
                 lock (store)
                 {
                     var channel = Find(store, ch);
-                    return channel == null ? NotFound() : Answer(channel.members.Select(Json).ToList());
+                    return channel == null ? NotFound() : Http.Twilio(channel.members.Select(Json).ToList());
                 }
             });
 
@@ -176,11 +172,11 @@ namespace Stubs.Backend
                 lock (store)
                 {
                     if (!Identity(request, store, identity, out var caller, out var refused)) return refused;
-                    if (caller != identity) return Error(50400, "Only the member itself can leave the channel", 403);
+                    if (caller != identity) return Http.TwilioError(50400, "Only the member itself can leave the channel", 403);
                     var channel = Find(store, ch);
                     if (channel == null) return NotFound();
                     var member = channel.members.FirstOrDefault(m => m.identity == identity);
-                    if (member == null) return Error(50404, "Member not found", 404);
+                    if (member == null) return Http.TwilioError(50404, "Member not found", 404);
                     var to = Everyone(channel);
                     channel.members.Remove(member);
                     Publish(store, channel, "memberDeleted", to, new JsonObject { ["member"] = Json(member) });
@@ -195,7 +191,7 @@ namespace Stubs.Backend
                     var channel = Find(store, ch);
                     if (channel == null) return NotFound();
                     var messages = channel.messages.Skip(last == null ? 0 : Math.Max(0, channel.messages.Count - last.Value));
-                    return Answer(messages.Select(Json).ToList());
+                    return Http.Twilio(messages.Select(Json).ToList());
                 }
             });
 
@@ -206,7 +202,7 @@ namespace Stubs.Backend
                     var channel = Find(store, ch);
                     if (channel == null) return NotFound();
                     var message = channel.messages.FirstOrDefault(m => m.index == index);
-                    return message == null ? Error(50500, "Message not found", 404) : Answer(Json(message));
+                    return message == null ? Http.TwilioError(50500, "Message not found", 404) : Http.Twilio(Json(message));
                 }
             });
 
@@ -231,7 +227,7 @@ namespace Stubs.Backend
                     channel.messages.Add(message);
                     channel.dateUpdated = message.dateCreated;
                     Publish(store, channel, "messageAdded", Everyone(channel), new JsonObject { ["message"] = Json(message) });
-                    return Answer(Json(message), 201);
+                    return Http.Twilio(Json(message), 201);
                 }
             });
 
@@ -304,12 +300,12 @@ namespace Stubs.Backend
             {
                 var grant = store.AccessGrantOf(authorization);
                 if (grant == null || grant.grant != "chat")
-                    refused = Error(20101, "Invalid Access Token", 401);
+                    refused = Http.TwilioError(20101, "Invalid Access Token", 401);
                 else
                     identity = grant.identity;
             }
             else if (string.IsNullOrEmpty(named))
-                refused = Error(20001, "An identity is required", 400);
+                refused = Http.TwilioError(20001, "An identity is required", 400);
             else
                 identity = named;
             return refused == null;
@@ -337,7 +333,7 @@ namespace Stubs.Backend
                     }
                     foreach (var e in events)
                     {
-                        await context.Response.WriteAsync($"id: {e.id}\ndata: {e.json.ToJsonString(Readable)}\n\n", stop.Token);
+                        await context.Response.WriteAsync($"id: {e.id}\ndata: {e.json.ToJsonString(Http.Readable)}\n\n", stop.Token);
                         after = e.id;
                     }
                     await context.Response.WriteAsync(": alive\n\n", stop.Token);
@@ -358,13 +354,9 @@ namespace Stubs.Backend
 
         static HashSet<string> Everyone(ChatChannel channel) => channel.members.Select(m => m.identity).ToHashSet();
 
-        static IResult Answer(object value, int status = 200) => Results.Json(value, Readable, statusCode: status);
+        static IResult NotFound() => Http.TwilioError(50300, "Channel not found", 404);
 
-        static IResult Error(int code, string message, int status) => Answer(new { code, message, status }, status);
-
-        static IResult NotFound() => Error(50300, "Channel not found", 404);
-
-        static IResult NotMember() => Error(50400, "User is not a member of the channel", 403);
+        static IResult NotMember() => Http.TwilioError(50400, "User is not a member of the channel", 403);
 
         static string Date(DateTime date) => date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'");
 

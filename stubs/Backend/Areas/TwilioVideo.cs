@@ -4,8 +4,6 @@
 // (stubs/Twilio) calls it with a video access token (Authorization: Bearer); a doctor calls it with
 // curl, naming an identity in the body or path. A room starts with its first participant and ends
 // with its last. Errors answer Twilio's way: { code, message, status }.
-using System.Text.Encodings.Web;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
@@ -55,13 +53,11 @@ namespace Stubs.Backend
     public static class TwilioVideo
     {
         static readonly TimeSpan FrameTime = TimeSpan.FromMilliseconds(500);
-        static readonly JsonSerializerOptions Readable = new JsonSerializerOptions(BackendHost.Json) { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
-
         public static void Map(RouteGroupBuilder twilio, Store store)
         {
             twilio.MapGet("rooms", () =>
             {
-                lock (store) return Answer(store.Video.Rooms.Select(Json).ToList());
+                lock (store) return Http.Twilio(store.Video.Rooms.Select(Json).ToList());
             });
 
             twilio.MapGet("rooms/{room}", (string room) =>
@@ -69,7 +65,7 @@ namespace Stubs.Backend
                 lock (store)
                 {
                     var found = Find(store, room);
-                    return found == null ? NoRoom() : Answer(Json(found));
+                    return found == null ? NoRoom() : Http.Twilio(Json(found));
                 }
             });
 
@@ -93,7 +89,7 @@ namespace Stubs.Backend
                         participant.tracks.Add(Track(track as JsonObject ?? new JsonObject()));
                     found.participants.Add(participant);
                     Publish(store, found, "participantConnected", Others(found, identity), new JsonObject { ["participant"] = Json(participant) });
-                    return Answer(new JsonObject { ["room"] = Json(found), ["participant"] = Json(participant), ["lastEventId"] = store.Video.LastEventId }, 201);
+                    return Http.Twilio(new JsonObject { ["room"] = Json(found), ["participant"] = Json(participant), ["lastEventId"] = store.Video.LastEventId }, 201);
                 }
             });
 
@@ -102,7 +98,7 @@ namespace Stubs.Backend
                 lock (store)
                 {
                     if (!Identity(request, store, room, identity, out var caller, out var refused)) return refused;
-                    if (caller != identity) return Error(53205, "Only the participant itself can leave the room", 403);
+                    if (caller != identity) return Http.TwilioError(53205, "Only the participant itself can leave the room", 403);
                     var found = Find(store, room);
                     var participant = found?.participants.FirstOrDefault(p => p.identity == identity);
                     if (participant == null) return NotIn();
@@ -119,10 +115,10 @@ namespace Stubs.Backend
                 {
                     if (!Participant(request, store, room, identity, out var found, out var participant, out var refused)) return refused;
                     var track = Track(body);
-                    if (participant.tracks.Any(t => t.name == track.name)) return Error(53304, "Track name is duplicated", 409);
+                    if (participant.tracks.Any(t => t.name == track.name)) return Http.TwilioError(53304, "Track name is duplicated", 409);
                     participant.tracks.Add(track);
                     Publish(store, found, "trackPublished", Others(found, identity), new JsonObject { ["participant"] = identity, ["track"] = Json(track) });
-                    return Answer(Json(track), 201);
+                    return Http.Twilio(Json(track), 201);
                 }
             });
 
@@ -141,7 +137,7 @@ namespace Stubs.Backend
                         track.enabled = enabled;
                         Publish(store, found, enabled ? "trackEnabled" : "trackDisabled", Others(found, identity), new JsonObject { ["participant"] = identity, ["track"] = Json(track) });
                     }
-                    return Answer(Json(track));
+                    return Http.Twilio(Json(track));
                 }
             });
 
@@ -209,14 +205,14 @@ namespace Stubs.Backend
             {
                 var grant = store.AccessGrantOf(authorization);
                 if (grant == null || grant.grant != "video")
-                    refused = Error(20101, "Invalid Access Token", 401);
+                    refused = Http.TwilioError(20101, "Invalid Access Token", 401);
                 else if (!string.IsNullOrEmpty(grant.room) && grant.room != room)
-                    refused = Error(53105, "The access token is for another room", 403);
+                    refused = Http.TwilioError(53105, "The access token is for another room", 403);
                 else
                     identity = grant.identity;
             }
             else if (string.IsNullOrEmpty(named))
-                refused = Error(53200, "An identity is required", 400);
+                refused = Http.TwilioError(53200, "An identity is required", 400);
             else
                 identity = named;
             return refused == null;
@@ -227,7 +223,7 @@ namespace Stubs.Backend
             found = null;
             participant = null;
             if (!Identity(request, store, room, identity, out var caller, out refused)) return false;
-            if (caller != identity) refused = Error(53205, "Only the participant itself can change its tracks", 403);
+            if (caller != identity) refused = Http.TwilioError(53205, "Only the participant itself can change its tracks", 403);
             found = Find(store, room);
             participant = found?.participants.FirstOrDefault(p => p.identity == identity);
             if (refused == null && participant == null) refused = NotIn();
@@ -272,11 +268,11 @@ namespace Stubs.Backend
                     }
                     foreach (var e in events)
                     {
-                        await context.Response.WriteAsync($"id: {e.id}\ndata: {e.json.ToJsonString(Readable)}\n\n", stop.Token);
+                        await context.Response.WriteAsync($"id: {e.id}\ndata: {e.json.ToJsonString(Http.Readable)}\n\n", stop.Token);
                         after = e.id;
                     }
                     foreach (var frame in frames)
-                        await context.Response.WriteAsync($"data: {frame.ToJsonString(Readable)}\n\n", stop.Token);
+                        await context.Response.WriteAsync($"data: {frame.ToJsonString(Http.Readable)}\n\n", stop.Token);
                     if (events.Count + frames.Count > 0 || DateTime.UtcNow - written > TimeSpan.FromSeconds(15))
                     {
                         if (events.Count + frames.Count == 0)
@@ -301,15 +297,11 @@ namespace Stubs.Backend
         static HashSet<string> Others(VideoRoom room, string identity) =>
             room.participants.Select(p => p.identity).Where(i => i != identity).ToHashSet();
 
-        static IResult Answer(object value, int status = 200) => Results.Json(value, Readable, statusCode: status);
+        static IResult NoRoom() => Http.TwilioError(53106, "Room not found", 404);
 
-        static IResult Error(int code, string message, int status) => Answer(new { code, message, status }, status);
+        static IResult NotIn() => Http.TwilioError(53204, "Participant not found in the room", 404);
 
-        static IResult NoRoom() => Error(53106, "Room not found", 404);
-
-        static IResult NotIn() => Error(53204, "Participant not found in the room", 404);
-
-        static IResult NoTrack() => Error(53300, "Track not found", 404);
+        static IResult NoTrack() => Http.TwilioError(53300, "Track not found", 404);
 
         static JsonObject Json(VideoRoom room) => new JsonObject
         {

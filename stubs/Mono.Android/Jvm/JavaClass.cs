@@ -105,29 +105,37 @@ namespace Jvm
             foreach (var face in type.GetInterfaces().Where(i => i.GetCustomAttribute<JavaClassAttribute>(false) != null))
                 cls.interfaces.Add(JavaVM.ClassFor(face));
             const BindingFlags declared = BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-            foreach (var method in type.GetMethods(declared))
-            {
-                var jni = method.GetCustomAttribute<JniAttribute>();
-                if (jni != null)
-                    cls.Add(method.Name + "." + jni.Signature, new Member { IsStatic = method.IsStatic, Call = (target, args) => Invoke(method, target, args) });
-            }
             foreach (var ctor in type.GetConstructors(declared))
             {
                 var jni = ctor.GetCustomAttribute<JniAttribute>();
                 if (jni != null)
                     cls.Add("<init>." + jni.Signature, new Member { IsStatic = true, Call = (target, args) => ctor.Invoke(BindingFlags.DoNotWrapExceptions, null, args, null) });
             }
-            foreach (var field in type.GetFields(declared))
+            // A plain C# class between this one and its Java superclass lends this class its members
+            // (taken first, so this class's own win).
+            var chain = new Stack<Type>();
+            for (var own = type; own != null && own != baseType; own = own.BaseType)
+                chain.Push(own);
+            foreach (var own in chain)
             {
-                var jni = field.GetCustomAttribute<JniAttribute>();
-                if (jni != null)
-                    cls.Add(field.Name + "." + jni.Signature, new Member { IsStatic = field.IsStatic, Get = field.GetValue, Set = field.SetValue });
-            }
-            foreach (var property in type.GetProperties(declared))
-            {
-                var jni = property.GetCustomAttribute<JniAttribute>();
-                if (jni != null)
-                    cls.Add(property.Name + "." + jni.Signature, new Member { Get = property.GetValue, Set = property.SetValue });
+                foreach (var method in own.GetMethods(declared))
+                {
+                    var jni = method.GetCustomAttribute<JniAttribute>();
+                    if (jni != null)
+                        cls.Add(method.Name + "." + jni.Signature, new Member { IsStatic = method.IsStatic, Call = (target, args) => Invoke(method, target, args) });
+                }
+                foreach (var field in own.GetFields(declared))
+                {
+                    var jni = field.GetCustomAttribute<JniAttribute>();
+                    if (jni != null)
+                        cls.Add(field.Name + "." + jni.Signature, new Member { IsStatic = field.IsStatic, Get = field.GetValue, Set = field.SetValue });
+                }
+                foreach (var property in own.GetProperties(declared))
+                {
+                    var jni = property.GetCustomAttribute<JniAttribute>();
+                    if (jni != null)
+                        cls.Add(property.Name + "." + jni.Signature, new Member { Get = property.GetValue, Set = property.SetValue });
+                }
             }
             return cls;
         }

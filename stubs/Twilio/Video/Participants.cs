@@ -165,12 +165,6 @@ namespace Stubs.Twilio.Video
         internal string Sid { get; }
 
         internal string Name { get; }
-    }
-
-    [JavaClass("com/twilio/video/LocalAudioTrackPublication")]
-    public sealed class LocalAudioTrackPublication : LocalTrackPublication
-    {
-        internal LocalAudioTrackPublication(LocalAudioTrack track, JsonNode json) : base(track, json) { }
 
         [Jni("()Ljava/lang/String;")]
         public string getTrackSid() => Sid;
@@ -180,6 +174,12 @@ namespace Stubs.Twilio.Video
 
         [Jni("()Z")]
         public bool isTrackEnabled() => Track.Enabled;
+    }
+
+    [JavaClass("com/twilio/video/LocalAudioTrackPublication")]
+    public sealed class LocalAudioTrackPublication : LocalTrackPublication
+    {
+        internal LocalAudioTrackPublication(LocalAudioTrack track, JsonNode json) : base(track, json) { }
 
         [Jni("()Lcom/twilio/video/LocalAudioTrack;")]
         public LocalAudioTrack getLocalAudioTrack() => (LocalAudioTrack)Track;
@@ -192,15 +192,6 @@ namespace Stubs.Twilio.Video
     public sealed class LocalVideoTrackPublication : LocalTrackPublication
     {
         internal LocalVideoTrackPublication(LocalVideoTrack track, JsonNode json) : base(track, json) { }
-
-        [Jni("()Ljava/lang/String;")]
-        public string getTrackSid() => Sid;
-
-        [Jni("()Ljava/lang/String;")]
-        public string getTrackName() => Name;
-
-        [Jni("()Z")]
-        public bool isTrackEnabled() => Track.Enabled;
 
         [Jni("()Lcom/twilio/video/LocalVideoTrack;")]
         public LocalVideoTrack getLocalVideoTrack() => (LocalVideoTrack)Track;
@@ -353,6 +344,18 @@ namespace Stubs.Twilio.Video
         internal abstract bool Enabled { get; set; }
 
         internal abstract JavaObject RemoteTrack { get; }
+
+        [Jni("()Ljava/lang/String;")]
+        public string getTrackSid() => Sid;
+
+        [Jni("()Ljava/lang/String;")]
+        public string getTrackName() => Name;
+
+        [Jni("()Z")]
+        public bool isTrackEnabled() => Enabled;
+
+        [Jni("()Z")]
+        public bool isTrackSubscribed() => true;
     }
 
     [JavaClass("com/twilio/video/RemoteAudioTrackPublication")]
@@ -372,18 +375,6 @@ namespace Stubs.Twilio.Video
         }
 
         internal override JavaObject RemoteTrack => Track;
-
-        [Jni("()Ljava/lang/String;")]
-        public string getTrackSid() => Sid;
-
-        [Jni("()Ljava/lang/String;")]
-        public string getTrackName() => Name;
-
-        [Jni("()Z")]
-        public bool isTrackEnabled() => Enabled;
-
-        [Jni("()Z")]
-        public bool isTrackSubscribed() => true;
 
         [Jni("()Lcom/twilio/video/RemoteAudioTrack;")]
         public RemoteAudioTrack getRemoteAudioTrack() => Track;
@@ -409,18 +400,6 @@ namespace Stubs.Twilio.Video
         }
 
         internal override JavaObject RemoteTrack => Track;
-
-        [Jni("()Ljava/lang/String;")]
-        public string getTrackSid() => Sid;
-
-        [Jni("()Ljava/lang/String;")]
-        public string getTrackName() => Name;
-
-        [Jni("()Z")]
-        public bool isTrackEnabled() => Enabled;
-
-        [Jni("()Z")]
-        public bool isTrackSubscribed() => true;
 
         [Jni("()Lcom/twilio/video/RemoteVideoTrack;")]
         public RemoteVideoTrack getRemoteVideoTrack() => Track;

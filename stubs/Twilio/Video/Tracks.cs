@@ -23,13 +23,12 @@ namespace Stubs.Twilio.Video
         LocalParticipant Participant { get; set; }
     }
 
-    [JavaClass("com/twilio/video/VideoTrack")]
-    public abstract class VideoTrack : JavaObject
+    /// <summary>What a track tells: its name and whether it is enabled.</summary>
+    public abstract class Track : JavaObject
     {
-        readonly List<object> renderers = new List<object>();
         volatile bool enabled;
 
-        internal VideoTrack(string name, bool enabled)
+        internal Track(string name, bool enabled)
         {
             Name = name;
             this.enabled = enabled;
@@ -48,6 +47,14 @@ namespace Stubs.Twilio.Video
 
         [Jni("()Ljava/lang/String;")]
         public string getName() => Name;
+    }
+
+    [JavaClass("com/twilio/video/VideoTrack")]
+    public abstract class VideoTrack : Track
+    {
+        readonly List<object> renderers = new List<object>();
+
+        internal VideoTrack(string name, bool enabled) : base(name, enabled) { }
 
         [Jni("(Lcom/twilio/video/VideoRenderer;)V")]
         public void addRenderer(object renderer)
@@ -74,7 +81,7 @@ namespace Stubs.Twilio.Video
         /// <summary>A frame of the track, to each renderer while the track is enabled.</summary>
         internal void Render(int width, int height, long number, string source)
         {
-            if (!enabled)
+            if (!Enabled)
                 return;
             var frame = new I420Frame(width, height, number, source);
             foreach (var renderer in getRenderers())
@@ -92,29 +99,9 @@ namespace Stubs.Twilio.Video
     }
 
     [JavaClass("com/twilio/video/AudioTrack")]
-    public abstract class AudioTrack : JavaObject
+    public abstract class AudioTrack : Track
     {
-        volatile bool enabled;
-
-        internal AudioTrack(string name, bool enabled)
-        {
-            Name = name;
-            this.enabled = enabled;
-        }
-
-        public string Name { get; }
-
-        public bool Enabled
-        {
-            get => enabled;
-            internal set => enabled = value;
-        }
-
-        [Jni("()Z")]
-        public bool isEnabled() => enabled;
-
-        [Jni("()Ljava/lang/String;")]
-        public string getName() => Name;
+        internal AudioTrack(string name, bool enabled) : base(name, enabled) { }
     }
 
     [JavaClass("com/twilio/video/LocalVideoTrack")]
