@@ -171,9 +171,12 @@ namespace SolnoVio.AlertDialogs
                 if (plan.programaId == 2)
                 {
                     price_label.Text = "$167";
+                    price_box.Children.Add(AddSubText(Accesibility.GetCurrencyFormat("167"), null, 18));
                 }
-
-                price_box.Children.Add(AddSubText(Accesibility.GetCurrencyFormat(plan.precioBase()), null, 18));
+                else
+                {
+                    price_box.Children.Add(AddSubText(Accesibility.GetCurrencyFormat(plan.precioBase()), null, 18));
+                }
 
                 if (plan.programaId ==4)
                 {
