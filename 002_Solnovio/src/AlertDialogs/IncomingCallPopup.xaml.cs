@@ -43,7 +43,7 @@ namespace SolnoVio.AlertDialogs
                 Vibrate(true);
                 await Task.Delay(2000);
                 elapsed += 2;
-                if (elapsed >= 30) {
+                if (elapsed >= 30 && !success) {
                     this.ViewModel.RejectCall();
                     this.Stop();
                 }
