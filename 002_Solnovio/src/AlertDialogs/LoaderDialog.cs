@@ -35,17 +35,26 @@ namespace SolnoVio.AlertDialogs
         private async Task InitPop()
         {
             UserDialogs.Instance.ShowLoading("");
-            // Waits on a worker thread so the UI thread keeps rendering the overlay while the load
-            // blocks.
-            await Task.Factory.StartNew(() => callback.OnStartLoad(this).Wait());
-            // Pushing is queued on the UI thread, so HideLoading below can run before the popup
-            // appears.
-            Device.BeginInvokeOnMainThread(async () =>
-                { 
-                    await ShowPop(); }
-            );
-            
-            UserDialogs.Instance.HideLoading();
+            try
+            {
+                // Waits on a worker thread so the UI thread keeps rendering the overlay while the
+                // load blocks.
+                await Task.Factory.StartNew(() => callback.OnStartLoad(this).Wait());
+                // Pushing is queued on the UI thread, so HideLoading below can run before the popup
+                // appears.
+                Device.BeginInvokeOnMainThread(async () =>
+                    { 
+                        await ShowPop(); }
+                );
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex);
+            }
+            finally
+            {
+                UserDialogs.Instance.HideLoading();
+            }
         }
         public async Task ShowPop()
         {
@@ -78,14 +87,23 @@ namespace SolnoVio.AlertDialogs
         private async void InitPage()
         {
             UserDialogs.Instance.ShowLoading("");
-            await Task.Factory.StartNew(() => callback.OnStartLoad(this).Wait());
-            Device.BeginInvokeOnMainThread(async () =>
+            try
             {
-                await ShowPage();
+                await Task.Factory.StartNew(() => callback.OnStartLoad(this).Wait());
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await ShowPage();
+                }
+                );
             }
-            );
-
-            UserDialogs.Instance.HideLoading();
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex);
+            }
+            finally
+            {
+                UserDialogs.Instance.HideLoading();
+            }
         }
 
         public async Task ShowPage()
