@@ -23,24 +23,27 @@ namespace SolnoVio.AlertDialogs
             // Sized to 90% of the width and 80% of the height of the current main page.
             container.WidthRequest = Application.Current.MainPage.Width * .9;
             container.HeightRequest = Application.Current.MainPage.Height * .8;
-            try
+            Device.BeginInvokeOnMainThread(async () =>
             {
-                // Synchronous download in the constructor blocks until the bytes arrive; the bytes
-                // are kept for saving.
-                ByteArray = new WebClient().DownloadData(imageUrl);
-                imageZoom.Source = ImageSource.FromStream(() => {
-                    // A new stream over the same bytes on every call, so the source can be
-                    // reloaded.
-                    return new MemoryStream(ByteArray);
-                });
+                try
+                {
+                    // Asynchronous download keeps the UI responsive until the bytes arrive; the bytes
+                    // are kept for saving.
+                    ByteArray = await new WebClient().DownloadDataTaskAsync(imageUrl);
+                    imageZoom.Source = ImageSource.FromStream(() => {
+                        // A new stream over the same bytes on every call, so the source can be
+                        // reloaded.
+                        return new MemoryStream(ByteArray);
+                    });
 
-            }
-            catch (Exception)
-            {
+                }
+                catch (Exception)
+                {
                 
-                // Any download failure shows an embedded image instead, and ByteArray stays null.
-                imageZoom.Source= ImageSource.FromResource("SolnoVio.Images.img_solnovio_quaterix.png");
-            }
+                    // Any download failure shows an embedded image instead, and ByteArray stays null.
+                    imageZoom.Source= ImageSource.FromResource("SolnoVio.Images.img_solnovio_quaterix.png");
+                }
+            });
         }
 
         public async void OnClose(object sender, EventArgs e)
