@@ -127,61 +127,74 @@ namespace SolnoVio
             AppCenter.Start("ios=YOUR_IOS_APP_SECRET;" +
                   "android=YOUR_ANDROID_APP_SECRET;", typeof(Analytics), typeof(Crashes));
 
-				Device.StartTimer(TimeSpan.FromSeconds(7200), () =>
-			{
+            Func<bool> checkMembership = null;
+            checkMembership = () =>
+            {
                 User currentUser = Helpers.Mclub.Cache.GetCachedObject<User>(Helpers.CacheKeys.User);
                 bool repeat = false;
 
                 Task.Run(async () =>
                 {
-                    if (currentUser.requisitionId != 0)
+                    try
                     {
-                        Acr.UserDialogs.UserDialogs.Instance.ShowLoading("");
+                        if (currentUser.requisitionId != 0)
+                        {
+                            Acr.UserDialogs.UserDialogs.Instance.ShowLoading("");
                      
-                        await operServices.LoginEhtAdmin();
-                        var getCandidateRPMResult = await operServices.GetCandidatesRPM(currentUser.requisitionId);
-                        Acr.UserDialogs.UserDialogs.Instance.HideLoading();
-                        Console.WriteLine(JsonConvert.SerializeObject(getCandidateRPMResult));
-                        string status = (string)getCandidateRPMResult.data["status"];
-                        Console.WriteLine("succes" + status);
-
-                        if (status == "SUCCESSFUL")
-                        {
-                            Console.WriteLine(status);
+                            await operServices.LoginEhtAdmin();
+                            var getCandidateRPMResult = await operServices.GetCandidatesRPM(currentUser.requisitionId);
                             Acr.UserDialogs.UserDialogs.Instance.HideLoading();
-                            repeat = true;
-                        }
-                        else if (status == "UNSUCCESSFUL")
-                        {
-                            var result = await operServices.DisableAccount();
+                            Console.WriteLine(JsonConvert.SerializeObject(getCandidateRPMResult));
+                            string status = (string)getCandidateRPMResult.data["status"];
+                            Console.WriteLine("succes" + status);
 
-                            if (result.success)
+                            if (status == "SUCCESSFUL")
                             {
-                                Helpers.Mclub.Session.CurrentUser.membresiaId = "";
-                                Helpers.Mclub.Session.CurrentUser.requisitionId = 0;
+                                Console.WriteLine(status);
+                                Acr.UserDialogs.UserDialogs.Instance.HideLoading();
+                                repeat = true;
+                            }
+                            else if (status == "UNSUCCESSFUL")
+                            {
+                                var result = await operServices.DisableAccount();
 
-                                currentUser.requisitionId = 0;
-                                currentUser.membresiaId = "";
+                                if (result.success)
+                                {
+                                    Helpers.Mclub.Session.CurrentUser.membresiaId = "";
+                                    Helpers.Mclub.Session.CurrentUser.requisitionId = 0;
 
-                                Helpers.Mclub.Cache.SetCachedObject<User>(Helpers.CacheKeys.User, currentUser, 90000);
+                                    currentUser.requisitionId = 0;
+                                    currentUser.membresiaId = "";
 
-                                repeat = false;
+                                    Helpers.Mclub.Cache.SetCachedObject<User>(Helpers.CacheKeys.User, currentUser, 90000);
+
+                                    repeat = false;
+
+                                    Acr.UserDialogs.UserDialogs.Instance.HideLoading();
+
+                                    await Acr.UserDialogs.UserDialogs.Instance.AlertAsync("!Tu membresia ha sido desactivada¡");
+
+                                    Device.BeginInvokeOnMainThread(() => Current.MainPage = new MasterDetail.RootPage());
+                                }
 
                                 Acr.UserDialogs.UserDialogs.Instance.HideLoading();
-
-                                await Acr.UserDialogs.UserDialogs.Instance.AlertAsync("!Tu membresia ha sido desactivada¡");
-
-                                Current.MainPage = new MasterDetail.RootPage();
                             }
 
                             Acr.UserDialogs.UserDialogs.Instance.HideLoading();
                         }
-
-                        Acr.UserDialogs.UserDialogs.Instance.HideLoading();
                     }
+                    catch (Exception ex)
+                    {
+                        Acr.UserDialogs.UserDialogs.Instance.HideLoading();
+                        Crashes.TrackError(ex);
+                    }
+
+                    if (repeat)
+                        Device.StartTimer(TimeSpan.FromSeconds(7200), checkMembership);
                 });
-                return repeat;
-            });
+                return false;
+            };
+            Device.StartTimer(TimeSpan.FromSeconds(7200), checkMembership);
 
             CheckLastVersion();
         }
