@@ -189,8 +189,8 @@ namespace SolnoVio.CellViews
                     DateTime asfd = dd.AddSeconds(Math.Round(cdf.date / 1000d));
                     lblDateConsult.Text = asfd.ToString("MMMM dd, yyyy");
                     // Diagnosis text is cut to its first 50 characters plus "... " when longer; a
-                    // null assessement throws here on Length.
-                    lblDiagnossis.Text = cdf.assessement.Length > 50 ? cdf.assessement.Substring(0, 50) + "... " : cdf.assessement;
+                    // null assessement leaves the label empty.
+                    lblDiagnossis.Text = cdf.assessement != null && cdf.assessement.Length > 50 ? cdf.assessement.Substring(0, 50) + "... " : cdf.assessement;
                 }
             };
 
