@@ -120,8 +120,8 @@ namespace SolnoVio.CellViews
                 DownsampleToViewSize = true,
                 Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_ccard.png")
             };
-            // The mark is set to selected only when seleccionado is 1. The handler never sets it
-            // back, so a reused cell can keep a selected mark it drew for an earlier card.
+            // The mark is set to selected only when seleccionado is 1. Any other card gets the
+            // unselected mark, so a reused cell does not keep a mark drawn for an earlier card.
             imgSelected.BindingContextChanged += (sender, i) =>
               {
                   base.OnBindingContextChanged();
@@ -132,6 +132,10 @@ namespace SolnoVio.CellViews
                       // Showing a selected card also makes it the session's current card, so
                       // whichever selected row is bound last wins.
                       Melveto.Session.CurrentUser.currentCard = curCard;
+                  }
+                  else
+                  {
+                      imgSelected.Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_ccard.png");
                   }
               };
             // The holder's name is read from the cached user when the cell is built, not from the
