@@ -84,6 +84,7 @@ namespace SolnoVio.CellViews
             root.Children.Add(separator);
             root.Children.Add(detailsRoot);
             slRoot.Children.Add(root);
+            View = slRoot;
         }
 
         /// <summary>
