@@ -127,6 +127,7 @@ namespace Solnovio.Tests
             phone.Type("número de t", "5512345678");
             Assert.Contains("Seleccione su género", Refusal());
             phone.Do($"pick {phone.Number("picker")} 2");
+            Assert.Contains("Seleccione una fecha de nacimiento válida", Refusal());
             phone.Do($"date {phone.Number("] date")} {DateTime.Now.AddYears(1):yyyy-MM-dd}");
             Assert.Contains("Seleccione una fecha de nacimiento válida", Refusal());
             phone.Do($"date {phone.Number("] date")} 1988-03-14");

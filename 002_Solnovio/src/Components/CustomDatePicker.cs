@@ -39,9 +39,9 @@ namespace SolnoVio.Components
             else   
             {  
                 // Keeps the real format so it is restored once a date is set. Date still needs a
-                // value, so it is put 50 years before now.
+                // value, so it is put in year 1900, which the Date change handler ignores.
                 _format = Format;  
-                Date = DateTime.Now.AddYears(-50);  
+                Date = new DateTime(1900, 1, 1);  
                 Format = "Selecciona ...";  
             }  
         }  
