@@ -60,7 +60,7 @@ namespace SolnoVio.Helpers
         /// </summary>
         protected void UpdateCachedObject<T>(string key, T data, T ndata, int expday = 10000)
         {
-            var nobj = data;
+            var nobj = ndata;
             if (!(data is IList) && !(data is string))
             {
                 nobj = MergeObjects(data, ndata);
