@@ -21,15 +21,15 @@ namespace SolnoVio.Helpers
                     if (oldString.Length > 0)  
                     {  
                         //String to check is numeric  
-                        checkString = entryText.Remove(0, entryText.Length - 1);  
+                        checkString = entryText;  
                     }  
                     else  
                     {  
                         checkString = newString;  
                     }  
   
-                    // On insert only the last character is parsed, so "12a" becomes "12".
-                    if (!double.TryParse(checkString, out var newValue))  
+                    // On insert the whole text is parsed, so "12a" becomes "12". A lone minus sign is kept.
+                    if (checkString != "-" && !double.TryParse(checkString, out var newValue))  
                     {  
                         entryText = entryText.Remove(entryText.Length - 1);  
                         returnTextValue = entryText;  
