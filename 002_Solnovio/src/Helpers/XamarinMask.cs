@@ -57,6 +57,11 @@ namespace SolnoVio.Helpers
                                 //Insert the new character  
                                 returnTextValue += charMask2;  
                             }  
+                            else if (charMask2 == charMask)  
+                            {  
+                                //The typed character is the literal itself  
+                                returnTextValue += charMask2;  
+                            }  
                             else  
                             {  
                                 var charMask3 = mask.Substring(index);  
