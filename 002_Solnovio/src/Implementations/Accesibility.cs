@@ -150,7 +150,7 @@ namespace SolnoVio.Implementations
             // shorter than 14 characters throw.
             int currentPlan = int.Parse(membresiaId.Substring(12, 2));
             currentPlan = GetValidPlan(isOwner, currentPlan);
-            return GetPlan(defaultMembresy, isOwner);
+            return GetPlan(currentPlan);
         }
 
         /// <summary>
