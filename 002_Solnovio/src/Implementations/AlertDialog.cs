@@ -70,6 +70,8 @@ namespace SolnoVio.Implementations
 
             stack_background.Children.Add(frame_main);
             stack_main.Children.Add(stack_background);
+
+            _layout.Children.Add(stack_main, Constraint.Constant(0), Constraint.Constant(0), Constraint.RelativeToParent((parent) => { return parent.Width; }), Constraint.RelativeToParent((parent) => { return parent.Height; }));
         }
     }
 }
