@@ -7,8 +7,12 @@ namespace SolnoVio.Implementations
         {
             BorderWidth = 1;
 
-            // The style is read once, in the constructor, while it still holds its default value,
-            // so setting ButtonStyle later does not recolour the button.
+            ApplyStyle();
+        }
+
+        // Recolours the button for the current style; called again whenever ButtonStyle is set.
+        private void ApplyStyle()
+        {
             switch (ButtonStyle)
             {
                 case AppleSignInButtonStyle.Black:
@@ -31,6 +35,16 @@ namespace SolnoVio.Implementations
             }
         }
 
-        public AppleSignInButtonStyle ButtonStyle { get; set; }
+        private AppleSignInButtonStyle buttonStyle;
+
+        public AppleSignInButtonStyle ButtonStyle
+        {
+            get => buttonStyle;
+            set
+            {
+                buttonStyle = value;
+                ApplyStyle();
+            }
+        }
     }
 }
