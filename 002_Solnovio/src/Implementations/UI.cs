@@ -190,6 +190,8 @@ namespace SolnoVio.Implementations
             Regex rgx = new Regex("[^a-zA-Z0-9\\sáéíóúÁÉÍÓÚÑñëäïüöÄËÏÖÜ]");
             var entry = sender as Entry;
             int cursorPosition = entry.CursorPosition;
+            if (e.NewTextValue == null)
+                return;
             // Setting Text raises TextChanged again. The second pass strips nothing, and a
             // bindable property set to an equal value raises no further change, so the loop stops.
             entry.Text = Regex.Replace(e.NewTextValue, rgx.ToString(), string.Empty);
@@ -200,6 +202,8 @@ namespace SolnoVio.Implementations
             Regex rgx = new Regex("[^a-zA-Z0-9._@-]");
             var entry = sender as Entry;
             int cursorPosition = (sender as Entry).CursorPosition;
+            if (entry.Text == null)
+                return;
             var finalText = Regex.Replace(entry.Text, rgx.ToString(), string.Empty);
             // Text is written only when something was removed. The TextChanged that the write
             // raises then finds nothing to strip and makes no further change.
@@ -216,6 +220,8 @@ namespace SolnoVio.Implementations
             Regex rgx = new Regex("[^a-zA-Z0-9]");
             var entry = sender as Entry;
             int cursorPosition = (sender as Entry).CursorPosition;
+            if (entry.Text == null)
+                return;
             var finalText = Regex.Replace(entry.Text, rgx.ToString(), string.Empty);
             if (finalText.Length != entry.Text.Length)
                 entry.Text = finalText;
@@ -230,6 +236,8 @@ namespace SolnoVio.Implementations
             Regex rgx = new Regex("[^0-9]");
             var entry = sender as Entry;
             int cursorPosition = (sender as Entry).CursorPosition;
+            if (entry.Text == null)
+                return;
             var finalText = Regex.Replace(entry.Text, rgx.ToString(), string.Empty);
             if (finalText.Length != entry.Text.Length)
                 entry.Text = finalText;
@@ -551,7 +559,7 @@ namespace SolnoVio.Implementations
             {
                 Entry entry = (Entry)sender;
                 string text = entry.Text;
-                if (text.Length > limit)
+                if (text != null && text.Length > limit)
                 {
                     text = text.Remove(text.Length - 1);
                     entry.Text = text;
