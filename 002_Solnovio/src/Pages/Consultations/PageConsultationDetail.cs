@@ -7,6 +7,7 @@ using Xamarin.Forms.Maps;
 using Xamarin.Forms;
 using SolnoVio.Models.Consultation;
 using System.Threading.Tasks;
+using System.Globalization;
 
 namespace SolnoVio.Pages.Consultations
 {
@@ -268,9 +269,9 @@ namespace SolnoVio.Pages.Consultations
 
             if(d != null && d.latitud != "0.0" && d.longitud != "0,0")
             {
-                // Double.Parse uses the current culture, so the decimal separator it accepts
-                // depends on device settings.
-                point = new Position(Double.Parse(d.latitud), Double.Parse(d.longitud));
+                // Double.Parse uses the invariant culture, so the decimal separator it accepts
+                // does not depend on device settings.
+                point = new Position(Double.Parse(d.latitud, CultureInfo.InvariantCulture), Double.Parse(d.longitud, CultureInfo.InvariantCulture));
             }
             else
             {
