@@ -30,6 +30,7 @@ namespace SolnoVio.Pages.Consultations
         RelativeLayout bgLayout;
         StackLayout sLNavigation, sLRoot, slAlert, slDetail, slBar, slResults;
         CustomMap map;
+        bool mapLoading;
         Entry slEntry;
         readonly IOperations operServices;
 
@@ -137,6 +138,7 @@ namespace SolnoVio.Pages.Consultations
 
         public async Task<StackLayout> ScreenBuilder(StackLayout layout)
         {
+            mapLoading = true;
             layout.Orientation = StackOrientation.Vertical;
 
             StackLayout slWrapMap = new StackLayout()
@@ -359,9 +361,9 @@ namespace SolnoVio.Pages.Consultations
                 vm.ExecuteCommandContinue();
 
                 // map is still null here if ScreenBuilder has not created it yet, for example
-                // while it is waiting on the permission prompt or the position. In that case this
-                // tap builds the map and its pins itself.
-                if (map == null)
+                // while it is waiting on the permission prompt or the position. This tap builds the
+                // map and its pins itself only when ScreenBuilder has not started.
+                if (map == null && !mapLoading)
                 {
                     Position position = await GetCurrentPosition();
 
@@ -394,11 +396,11 @@ namespace SolnoVio.Pages.Consultations
                             {
                                 OperResult<JObject> clCallResult = await operServices.GetClinics(position);
 
-                                if (clCallResult.success)
+                                if (clCallResult.success && clCallResult.data.ContainsKey("data"))
                                 {
 
-                                    // Unlike ScreenBuilder, this branch reads "data" without first
-                                    // checking that the key is present.
+                                    // Like ScreenBuilder, this branch reads "data" only when the
+                                    // key is present.
                                     JToken jt = clCallResult.data["data"]["clinicas"];
                                     Melveto.Session.Consultorios.Clear();
 
