@@ -75,6 +75,8 @@ namespace SolnoVio.Pages.Consultations
 
             // The schedule comes from data.item and may be one object or an array of them.
             var json = result.data["data"]["item"];
+            if (json != null && json.Type == JTokenType.Null)
+                json = null;
 
 
             Label label = new Label()
@@ -111,14 +113,14 @@ namespace SolnoVio.Pages.Consultations
             calendar.SelectedDate = null;
             calendar.SelectedDates.Clear();
             // When the schedule is an array, only its first entry is used.
-            if (json.Type == JTokenType.Array) // Check if it's an array
+            if (json != null && json.Type == JTokenType.Array) // Check if it's an array
             {
                 json = json[0];
 
             }
             // Sundays are marked only when TIPO differs from this value. When TIPO matches, no
             // date gets the special colouring.
-            if (!((string)json["TIPO"]).Equals("AAA"))
+            if (json != null && !((string)json["TIPO"]).Equals("AAA"))
             {
                 // Loops from today (i = 0) through day 30, which covers the same window as
                 // MaxDate.
