@@ -25,11 +25,11 @@ namespace SolnoVio.Pages.Eht
             sLRoot = new CustomWebview();
             Title = "E-Healthtracker";
             // The web view starts 75 units down, under the tallest bar variant, and gets
-            // Screen.Height - 50 in height. On a 667 screen that is 617.
+            // Screen.Height - 75 in height. On a 667 screen that is 592.
             bgLayout.Children.Add(ScreenBuilder(sLRoot), Constraint.Constant(0),
                                                          Constraint.Constant(75),
                                                          Constraint.Constant(Melveto.Screen.Width),
-                                                         Constraint.Constant(Melveto.Screen.Height - 50));
+                                                         Constraint.Constant(Melveto.Screen.Height - 75));
             buildNavBar();
             Content = bgLayout;
         }
