@@ -286,8 +286,7 @@ namespace SolnoVio.Pages.Family
             Melveto.Session.CurrentUser = cachedUser;
             UserDialogs.Instance.ShowLoading();
             OperResult<Models.User> result = await operServices.SignInFamily(partner.usuarioId);
-            // This stays false even when the sign-in fails, while the failure branch restores the
-            // owner user.
+            // The failure branch below sets this back to true when it restores the owner user.
             Melveto.Session.IsOwner = false;
 
             if (result.data != null && result.success == true)
@@ -349,6 +348,7 @@ namespace SolnoVio.Pages.Family
             {
                 // Restores the owner that was read from cache at the start.
                 Melveto.Session.CurrentUser = tempUser;
+                Melveto.Session.IsOwner = true;
                 UserDialogs.Instance.HideLoading();
                 UserDialogs.Instance.Toast("No se pudo obtener la información de su familiar");
 
