@@ -83,11 +83,20 @@ namespace SolnoVio.Pages.HealthSurvey
 			// lambda hides it, after LoadDefault completes.
 			UserDialogs.Instance.ShowLoading();
 			// The lambda is async void: StartNew returns once it reaches its first await, so an
-			// exception thrown by LoadDefault is not observed by the started task and HideLoading
-			// is then never reached.
+			// exception thrown by LoadDefault is not observed by the started task; the lambda
+			// handles it itself and hides the indicator in every case.
 			var eci = new System.Action(async () => {
-				await bind.LoadDefault();
-				UserDialogs.Instance.HideLoading();
+				try
+				{
+					await bind.LoadDefault();
+				}
+				catch (Exception)
+				{
+				}
+				finally
+				{
+					UserDialogs.Instance.HideLoading();
+				}
 			});
 
 			System.Threading.Tasks.Task.Factory.StartNew(eci);
