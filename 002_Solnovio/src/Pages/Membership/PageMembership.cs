@@ -234,9 +234,9 @@ namespace SolnoVio.Pages.Membership
 				gridContent.Children.Add(lblTipoCuenta, 2, 1);
 			}
 
-			// family is read without a null check, so it must be non-null for owners. One row per
+			// A null family is treated as empty. One row per
 			// family member starts at row 2, since rows 0 and 1 hold the headers and the owner.
-			for (int re = 0; re < sessionUser.family.Count; re++)
+			for (int re = 0; re < (sessionUser.family?.Count ?? 0); re++)
 			{
 				var famRow = new RowDefinition
 				{
@@ -296,7 +296,7 @@ namespace SolnoVio.Pages.Membership
 				numeroMember = 2;
 			}
 
-			if (sessionUser.family.Count < numeroMember)
+			if ((sessionUser.family?.Count ?? 0) < numeroMember)
 			{
 				var rowTemp = new RowDefinition();
 				gridContent.RowDefinitions.Add(rowTemp);
@@ -306,7 +306,7 @@ namespace SolnoVio.Pages.Membership
 				UI.tempLabel.HorizontalTextAlignment = TextAlignment.Start;
 				// The add link goes in the row after the last family member. With one member that
 				// is row 3.
-				gridContent.Children.Add(btnAlta, 0, 1 + sessionUser.family.Count + 1);
+				gridContent.Children.Add(btnAlta, 0, 1 + (sessionUser.family?.Count ?? 0) + 1);
 			}
 		}
 
