@@ -79,7 +79,7 @@ namespace SolnoVio.Pages
                 bgRoot.Children.Add(NavigationBarBuilder(sLNavigation),
                    Constraint.Constant(0), Constraint.Constant(0),
                    Constraint.Constant(Melveto.Screen.Width), Constraint.Constant(75));
-                bgRoot.Children.Add(sLSeparador0,
+                bgRoot.Children.Add(new StackLayout { BackgroundColor = ColorManager.UXGray, HeightRequest = 1 },
                     Constraint.Constant(0), Constraint.Constant(75),
                     Constraint.Constant(Melveto.Screen.Width), Constraint.Constant(1));
                 // The button strip is anchored 60 units above the bottom of the screen and spans
