@@ -169,8 +169,8 @@ namespace SolnoVio.Pages.Payments
             UI.tempEntry.Unfocused += (object sender, FocusEventArgs e) =>
             {
                 CustomEntry tempEntr = (CustomEntry)sender;
-                // A null Text on focus loss would throw here.
-                tempEntr.Text = tempEntr.Text.ToUpper();
+                // A null Text on focus loss is left as null.
+                tempEntr.Text = tempEntr.Text?.ToUpper();
             };
 
             
@@ -268,7 +268,8 @@ namespace SolnoVio.Pages.Payments
             var regexPattern = new System.Text.RegularExpressions.Regex(@"[^0-9/]");
             var entryxd = sender as Entry;
             int pos = entryxd.CursorPosition;
-            // A null Text on the entry would throw here.
+            if (entryxd.Text == null)
+                return;
             var txt = System.Text.RegularExpressions.Regex.Replace (entryxd.Text, regexPattern.ToString(), String.Empty);
             if (txt.Length != entryxd.Text.Length)
             {
