@@ -80,20 +80,21 @@ namespace SolnoVio.Pages.Payments
             base.OnAppearing(); 
 
             // The side menu is closed when the page appears; with an empty navigation stack the
-            // main page is cast straight to MasterDetailPage, and the cast yields null if it is
-            // any other page type.
+            // main page is used, and only when it is a MasterDetailPage.
             if (Application.Current.MainPage.Navigation.NavigationStack.Count > 0)
             {
                 int last = Application.Current.MainPage.Navigation.NavigationStack.Count - 1;
                 var root = Application.Current.MainPage.Navigation.NavigationStack[last];
                 if (root is MasterDetailPage)
                 {
-                    (Application.Current.MainPage as MasterDetailPage).IsPresented = false; 
+                    (root as MasterDetailPage).IsPresented = false; 
                 }  
             }
             else
             {
-                (Application.Current.MainPage as MasterDetailPage).IsPresented = false; 
+                var master = Application.Current.MainPage as MasterDetailPage;
+                if (master != null)
+                    master.IsPresented = false; 
             }              
         }
 
