@@ -22,14 +22,18 @@ namespace SolnoVio.Pages.Plans
         }
 
         /// <summary>
-        /// Any value other than "HomePage" skips PageBuild entirely, leaving no content, binding
-        /// context or view model; OnAppearing then calls LoadCreditCards on a null bind.
+        /// "HomePage" builds the page with the skip link hidden; any other value builds it with
+        /// the default options, as the parameterless constructor does.
         /// </summary>
         public PagePlans(string page)
         {
             if (page == "HomePage")
             {
                 PageBuild(true, false);
+            }
+            else
+            {
+                PageBuild();
             }
         }
 
