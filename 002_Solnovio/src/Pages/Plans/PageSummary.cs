@@ -135,6 +135,7 @@ namespace SolnoVio.Pages.Plans
             // The separator line created at the top was already added to bgLayout; adding it to
             // bgRoot as well needs it to be a free view, so this re-parents it out of the scroll
             // content onto the seam under the 75-unit navigation bar.
+            bgLayout.Children.Remove(line);
             bgRoot.Children.Add(line, Constraint.Constant(0), Constraint.Constant(75), Constraint.Constant(Melveto.Screen.Width), Constraint.Constant(1));
 
             // Added last so the pay button sits after the empty 44-unit spacer and below the
