@@ -502,6 +502,10 @@ namespace SolnoVio.Pages.Protocol
             alertLabel.FormattedText = formattedString;
 
             var alertImgTap = new TapGestureRecognizer();
+            alertImgTap.Command = new Command(() =>
+            {
+                alertLayout.IsVisible = false;
+            });
             Image alertImg = new Image()
             {
                 Source = ImageSource.FromResource("SolnoVio.Images.img_solnovio_continue.png"),
@@ -514,6 +518,7 @@ namespace SolnoVio.Pages.Protocol
             };
             alertImg.GestureRecognizers.Add(alertImgTap);
             alertInternalCont.Children.Add(alertLabel);
+            alertInternalCont.Children.Add(alertImg);
             alertview.Content = alertInternalCont;
             alertContainer.Children.Add(alertview);
             alertLayout.Children.Add(alertContainer);
