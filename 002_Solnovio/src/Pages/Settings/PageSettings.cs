@@ -320,7 +320,7 @@ namespace SolnoVio.Pages.Settings
                 // valor while the UI reads enabled.
                 config.enabled = s.IsToggled;
                 config.valor = config.enabled ? "true" : "false";
-                saveConfig(config);
+                await saveConfigAsync(config);
                 UserDialogs.Instance.HideLoading();
             };
 
@@ -335,10 +335,14 @@ namespace SolnoVio.Pages.Settings
         /// reflect whether the user already has a stored value for this configId.
         /// </summary>
         private async void saveConfig(Config config){
+            await saveConfigAsync(config);
+        }
+
+        private async Task saveConfigAsync(Config config){
             if (config.exists){
                 await operServices.UpdateUserConfig(config);
             }else{
-                await operServices.CreateUserConfig(config);
+                config.exists = (await operServices.CreateUserConfig(config)).success;
             }
         }
     }//End PageSettings
