@@ -28,11 +28,12 @@ namespace SolnoVio.Pages.Tabbed
 
             // The original content is sized 81 units shorter than the screen. The overlay below
             // covers the full height.
+            bgLayout.Children.Clear();
             bgLayout.Children.Add(Content, Constraint.Constant(0), Constraint.Constant(0), Constraint.Constant(Melveto.Screen.Width), Constraint.Constant(Melveto.Screen.Height-81));
             alert = ScreenBuilderJoinClub();
             bgLayout.Children.Add(alert, Constraint.Constant(0), Constraint.Constant(0), Constraint.Constant(Melveto.Screen.Width), Constraint.Constant(Melveto.Screen.Height));
-            // Replaces Content. OnDisappearing puts back the saved content, so this wrapper is
-            // never reused.
+            // Replaces Content. OnDisappearing puts back the saved content, and this wrapper is
+            // emptied before it is filled again.
             this.Content = bgLayout;
         }
 
