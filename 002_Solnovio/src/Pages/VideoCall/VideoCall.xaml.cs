@@ -73,6 +73,24 @@ namespace SolnoVio.Pages.VideoCall
             }
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            CleanListeners();
+            SolnoVio.Twilio.CrossTwilioVideo.Current
+            .SubscribedToVideoTrackEvent += OnSubscribedToVideoTrack;
+            SolnoVio.Twilio.CrossTwilioVideo.Current
+            .DisconnectedToRoomWithErrorEvent += OnDisconnectedToRoomWithError;
+            SolnoVio.Twilio.CrossTwilioVideo.Current
+            .RoomParticipantDidDisconnectEvent += OnRemoteParticipantDisconnected;
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            CleanListeners();
+        }
+
         void OnDisconnectedToRoomWithError(object room, VideoErrors error)
         {
             CleanListeners();
@@ -89,8 +107,8 @@ namespace SolnoVio.Pages.VideoCall
         }
 
         /// <summary>
-        /// Removes exactly the three handlers added in the constructor. It runs on a room error, or
-        /// when no remote participants remain.
+        /// Removes exactly the three handlers added in the constructor. It runs on a room error,
+        /// when no remote participants remain, or when the page disappears.
         /// </summary>
         void CleanListeners()
         {
