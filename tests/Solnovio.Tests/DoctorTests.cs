@@ -101,6 +101,7 @@ namespace Solnovio.Tests
             Doctor(HttpMethod.Delete, "channels/luis.lopez");
             Assert.Contains("La consulta ha finalizado", Until(phone, "La consulta ha finalizado"));
             Assert.StartsWith("== Perfil ==", phone.Do("answer OK"));
+            Assert.StartsWith("== Habla con tu médico ==", phone.Tap("Titular"));
         }
 
         [Fact]

@@ -57,8 +57,8 @@ namespace SolnoVio.ViewModels.Chat
 
         private async void goToChatAsync(User selectedFamily)
         {
-            // Only the first call ever opens a chat or starts sign-in, since nothing here clears
-            // the flag; later taps on the owner or any relative return at once.
+            // Only one call at a time opens a chat or starts sign-in; taps on the owner or any
+            // relative while one is running return at once.
             if (once) return;
             once = true;
 
@@ -89,6 +89,7 @@ namespace SolnoVio.ViewModels.Chat
                 Mclub.Session.UserForChat = selectedFamily;
                 await Navigation.PushAsync(new PageChatTwilio(Navigation));
             }
+            once = false;
         }
 
         public User SelectedFamily
