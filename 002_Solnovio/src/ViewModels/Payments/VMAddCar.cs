@@ -395,8 +395,13 @@ namespace SolnoVio.ViewModels.Payments
                         // Expiry year is a two-digit year, compared against the current year minus
                         // 2000. In June 2025 the year is 25: year "24" is rejected, "25" with
                         // month "05" is rejected, and "25" with "06" is accepted. Month and year
-                        // must parse as integers here, before the try block begins.
-                        if (today.Year - 2000 > Convert.ToInt32(textYear)  || ((today.Month > Convert.ToInt32(textMonth)) && (today.Year - 2000 == Convert.ToInt32(textYear)))){
+                        // are parsed as integers here, before the try block begins; a value that
+                        // does not parse is rejected.
+                        int monthValue, yearValue;
+                        if (!int.TryParse(textMonth, out monthValue) || !int.TryParse(textYear, out yearValue)){
+                            UserDialogs.Instance.Toast("La fecha de expiración es incorrecta.");
+
+                        }else if (today.Year - 2000 > yearValue  || ((today.Month > monthValue) && (today.Year - 2000 == yearValue))){
                             UserDialogs.Instance.Toast("La fecha de expiración no puede ser menor a la fecha actual.");
                         
                         }else{
@@ -550,9 +555,15 @@ namespace SolnoVio.ViewModels.Payments
                                     catch (InvalidOperationException e) {
                                         Crashes.TrackError(e);
                                         UserDialogs.Instance.HideLoading();
-                                        JObject objectError = JObject.Parse(e.Message);
-                                        string error_code = (string)objectError["error_code"];
-                                        string description = (string)objectError["description"];
+                                        string error_code = "";
+                                        string description = "";
+                                        try {
+                                            JObject objectError = JObject.Parse(e.Message);
+                                            error_code = (string)objectError["error_code"] ?? "";
+                                            description = (string)objectError["description"];
+                                        }
+                                        catch (Exception) {
+                                        }
 
                                         if (error_code.Equals("1001")) {
                                             await UserDialogs.Instance.AlertAsync("El número de dígitos (CVV2) es incorrecto para este tipo de tarjeta");
@@ -567,6 +578,11 @@ namespace SolnoVio.ViewModels.Payments
                                         }else{
                                             await UserDialogs.Instance.AlertAsync(MelvetoException.NoConection.Message);
                                         }
+                                    }
+                                    catch (Exception e) {
+                                        Crashes.TrackError(e);
+                                        UserDialogs.Instance.HideLoading();
+                                        await UserDialogs.Instance.AlertAsync(MelvetoException.NoConection.Message);
                                     }
                                 }
                             }
