@@ -116,8 +116,8 @@ namespace SolnoVio.ViewModels.Payments
         }
         #endregion
          /// <summary>
-         /// These two fields are never assigned here, so finishCreation copies null month and year
-         /// into the new card.
+         /// These two fields hold the expiration month and year that finishCreation copies into
+         /// the new card.
          /// </summary>
          String textMonth;
          
@@ -312,11 +312,11 @@ namespace SolnoVio.ViewModels.Payments
             {
                 UserDialogs.Instance.Toast("Debes ingresar mes y año de vencimiento de tu tarjeta");
             }
-            else if (int.Parse(expiration[0]) < 0 || int.Parse(expiration[0]) > 12)
+            else if (!int.TryParse(expiration[0], out int expMonth) || !int.TryParse(expiration[1], out int expYear) || expMonth < 1 || expMonth > 12)
             {
                 UserDialogs.Instance.Toast("Debes ingresar mes de vencimiento válido para tu tarjeta");
             }
-            else if (int.Parse(expiration[1]) < (dateTime.Year - 2000) || (int.Parse(expiration[0]) < dateTime.Month && int.Parse(expiration[1]) == dateTime.Year - 2000))
+            else if (expYear < (dateTime.Year - 2000) || (expMonth < dateTime.Month && expYear == dateTime.Year - 2000))
             {
                 UserDialogs.Instance.Toast("Debes ingresar una tarjeta vigente");
             }
@@ -408,6 +408,8 @@ namespace SolnoVio.ViewModels.Payments
                         ExpirationYear = expiration[1],
                         Cvv2 = textCvv
                     };
+                    textMonth = expiration[0];
+                    textYear = expiration[1];
 
                     // create the token from the card
                     JObject dataOpenpay = await _openpay.CreateDataFromCard(dataFromCard);
@@ -471,11 +473,12 @@ namespace SolnoVio.ViewModels.Payments
                 catch (InvalidOperationException e)
                 {
                     Crashes.TrackError(e);
-                    // If the message is not JSON, this parse throws from inside the catch and the
-                    // finally still hides the loading dialog.
-                    JObject getMensaje = JObject.Parse(e.Message);
-                    var errorCode = (string)getMensaje["error_code"];
-                    var description = (string)getMensaje["description"];
+                    // If the message is not JSON, no error code is read and the generic toast is
+                    // shown; the finally still hides the loading dialog.
+                    JObject getMensaje = null;
+                    try { getMensaje = JObject.Parse(e.Message); } catch (Newtonsoft.Json.JsonException) { }
+                    var errorCode = (string)getMensaje?["error_code"] ?? "";
+                    var description = (string)getMensaje?["description"];
 
                     if (errorCode.Equals("1001"))
                     {
