@@ -256,7 +256,7 @@ namespace SolnoVio.ViewModels
 
             // The other fields are re-sent from the session, so the update carries what the IMC
             // step stored. The allergies are joined, e.g. "Polen" and "Nuez" become "Polen, Nuez".
-            if(sourceMedicine.Count > 0){
+            if(isVisibleMedicine && sourceMedicine.Count > 0){
                 var request = new
                 {
                     nombres = Melveto.Session.CurrentUser.nombre,
