@@ -256,6 +256,8 @@ namespace SolnoVio.ViewModels
 
                         UserDialogs.Instance.HideLoading();
 
+                        isloading = false;
+
                     break;
                 }
 
