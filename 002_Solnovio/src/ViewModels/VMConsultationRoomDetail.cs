@@ -95,18 +95,18 @@ namespace SolnoVio.ViewModels
             // loading indicator.
             OperResult<JObject> task = await this.operServices.GetClinicSchedule(room.id);
             UserDialogs.Instance.HideLoading();
-            JToken d = responseAddr.data["data"]["item"];
+            JToken d = responseAddr?.data?["data"]?["item"];
             // "item" may come back as a single object or as an array; for an array only the first
             // entry is used.
-            if (d.Type == JTokenType.Array)
+            if (d != null && d.Type == JTokenType.Array)
             {
                 d = d[0];
             }
             // Assigned to the field directly; the view is notified by the OnPropertyChanged calls
             // at the end.
-            textAddress = (string)d["DIRECCION"];
+            textAddress = (string)d?["DIRECCION"];
 
-            if (task.data["data"].HasValues && task.data["data"]["item"].HasValues)
+            if (task?.data?["data"] != null && task.data["data"].HasValues && task.data["data"]["item"]?.HasValues == true)
             {
                 JToken s = task.data["data"]["item"];
                 if (s.Type == JTokenType.Array)
