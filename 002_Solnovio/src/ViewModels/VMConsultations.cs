@@ -70,7 +70,7 @@ namespace SolnoVio.ViewModels
                             // The record is added before its diseases are filled; the list holds
                             // the same object, so they still appear.
                             consultations.Add(cr);
-                            foreach (JToken x in c["enfermedades"]["enfermedad"])
+                            foreach (JToken x in (c["enfermedades"] as JObject)?["enfermedad"] ?? new JArray())
                             {
                                 String currentE = x["nombre"].ToString();
                                 // Skips empty names and duplicates, so a diagnosis recorded twice
