@@ -1054,7 +1054,7 @@ namespace SolnoVio.ViewModels
         /// </summary>
         public async Task OnFinishAsync(object obj = null)
         {
-            if (obj.GetType() == typeof(UserEHT))
+            if (obj != null && obj.GetType() == typeof(UserEHT))
             {
                 await PopupNavigation.Instance.PopAsync(animate: true);
                 UserEHT user = (UserEHT)obj;
