@@ -453,9 +453,12 @@ namespace SolnoVio.ViewModels
             }
 
             currentUser = Session.CurrentUser;
-            // Runs on every LoadDefault, whatever the membership state. The join popup is pushed
-            // unconditionally here.
-            showJoinPop();
+            // Runs on every LoadDefault. The join popup is pushed only when there is no
+            // membership; null, empty and "NULL" all count as none.
+            if (string.IsNullOrEmpty(currentUser.membresiaId) || currentUser.membresiaId == "NULL")
+            {
+                showJoinPop();
+            }
         }
 
         /// <summary>
@@ -815,7 +818,7 @@ namespace SolnoVio.ViewModels
         
 
         /// <summary>
-        /// Sends the free-text comment path. Here the stored rating is sent as-is, without the +1
+        /// Sends the free-text comment path. Here the stored rating is sent with the same +1
         /// used in ExecuteCommandSend(int, int).
         /// </summary>
         async void ExecuteCommandSend()
@@ -833,7 +836,7 @@ namespace SolnoVio.ViewModels
                 if (!string.IsNullOrEmpty(currentUser.serviceId))
                 {
                     UserDialogs.Instance.ShowLoading("");
-                    var resultCalifica = await operServices.RateService(rating, int.Parse(currentUser.serviceId), currentUser.membresiaId);
+                    var resultCalifica = await operServices.RateService(rating + 1, int.Parse(currentUser.serviceId), currentUser.membresiaId);
                     UserDialogs.Instance.HideLoading();
                     if (resultCalifica.success)
                     {
