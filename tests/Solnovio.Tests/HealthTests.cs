@@ -32,6 +32,8 @@ namespace Solnovio.Tests
             var imc = phone.Tap("Mi programa de salud");
             Assert.Contains("Datos generales", imc);
             Assert.Contains("Todos los datos son necesarios", phone.Tap("Siguiente"));
+            phone.Type("Altura", "165");
+            Assert.Contains("'Índice de masa corporal': Índice de masa corporal", phone.Type("Peso", "."));
             phone.Type("Peso", "82");
             Assert.Contains("'Índice de masa corporal': 30.12", phone.Type("Altura", "165"));
             phone.Do($"pick {phone.Number("Tipo de sangre")} 2");

@@ -310,10 +310,11 @@ namespace SolnoVio.ViewModels
 
         public void getImc()
         {
-            if (!string.IsNullOrEmpty(textWeight) && !string.IsNullOrWhiteSpace(textHeight))
+            double weight, height;
+            if (double.TryParse(textWeight, out weight) && double.TryParse(textHeight, out height))
             {
                 
-                double  ins = (Convert.ToDouble(textWeight)) / ((Convert.ToDouble(textHeight)/100.0)* (Convert.ToDouble(textHeight) / 100.0));
+                double  ins = weight / ((height/100.0)* (height / 100.0));
                 // es-ES formats with a decimal comma, which is then replaced, so the result always
                 // uses a dot. The "#.##" format drops a leading zero and trailing decimals, e.g.
                 // 25 gives "25".
