@@ -128,6 +128,7 @@ namespace SolnoVio.ViewModels
             set
             {
                 selectedCreditCard = value;
+                cardSelected = value;
             }
         }
 
@@ -463,8 +464,12 @@ namespace SolnoVio.ViewModels
             // True when the card has already expired. The year is compared as two digits, so
             // today.Year - 2000 turns 2025 into 25. In March 2025, year "25" with month "02" is
             // rejected, but "25" with "03" is accepted because the month test is strict.
-            // Convert.ToInt32 throws FormatException on non-numeric month or year text, and this
-            // runs before the try block.
+            // Non-numeric month or year text is rejected before Convert.ToInt32 runs.
+            if (!int.TryParse(textYear, out _) || !int.TryParse(textMonth, out _))
+            {
+                UserDialogs.Instance.Toast("La fecha de expiración es incorrecta.");
+                return;
+            }
             var validExpirationDate = (today.Year - 2000 > Convert.ToInt32(textYear) || ((today.Month > Convert.ToInt32(textMonth)) && (today.Year - 2000) == Convert.ToInt32(textYear)));
             if (validExpirationDate)
             {
@@ -550,8 +555,15 @@ namespace SolnoVio.ViewModels
                 // The loading indicator from before the try must be closed here, since the success
                 // path's HideLoading is skipped.
                 UserDialogs.Instance.HideLoading();
-                JObject jObject = JObject.Parse(ex.Message);
-                string str1 = (string)jObject["error_code"];
+                string str1 = "";
+                try
+                {
+                    JObject jObject = JObject.Parse(ex.Message);
+                    str1 = (string)jObject["error_code"] ?? "";
+                }
+                catch (Exception)
+                {
+                }
                 if (str1.Equals("1001"))
                 {
                     await UserDialogs.Instance.AlertAsync("El número de dígitos (CVV2) es incorrecto para este tipo de tarjeta", null);
@@ -568,6 +580,12 @@ namespace SolnoVio.ViewModels
                 {
                     await UserDialogs.Instance.AlertAsync(MelvetoException.NoConection.Message, null);
                 }
+            }
+            catch (Exception ex)
+            {
+                Crashes.TrackError(ex);
+                UserDialogs.Instance.HideLoading();
+                await UserDialogs.Instance.AlertAsync(MelvetoException.NoConection.Message, null);
             }
         }
 			
@@ -762,6 +780,7 @@ namespace SolnoVio.ViewModels
             // With an empty PlansFam the loop never runs and false is returned, so callers check
             // Count > 0 first.
             bool payIsSuccess = false;
+            bool anyPayFailed = false;
 
             // Each family plan is a separate charge with its own session id, so one plan's failure
             // does not stop the rest.
@@ -803,9 +822,10 @@ namespace SolnoVio.ViewModels
                         await Application.Current.MainPage.DisplayAlert("¡Atención!", result.message, "Aceptar");
                     }
                     payIsSuccess = false;
+                    anyPayFailed = true;
                 }
             }
-            return payIsSuccess;
+            return payIsSuccess && !anyPayFailed;
         }
 
         async Task ExecuteCommandMembership()
