@@ -497,7 +497,7 @@ namespace SolnoVio.ViewModels
             // Every plan is checked against every slide. The last matching plan wins, so if two
             // plans match the same slide and payment type, the later one in the list sets the
             // price and id. PlanTitle also ends up set by whichever branch matched last.
-            foreach (var plan in sourceListPlans) {
+            foreach (var plan in sourceListPlans ?? new List<Plan>()) {
                 foreach (var slidePlan in Items) {
                     // Matching is case-insensitive on TypePlan and on the plan name. tipoPago must
                     // equal "mensual" or "anual" exactly, so any other casing or value leaves the
