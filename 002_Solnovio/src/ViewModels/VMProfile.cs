@@ -260,12 +260,19 @@ namespace SolnoVio.ViewModels
                 return;
             }
 
-            var service = DependencyService.Get<IPasswordVerificationService>();
-            var verification = await service.Verify(Password);
-            this.PasswordHasEightLetters = verification.HasEightLetters;
-            this.PasswordHasCamelCase = verification.HasCamelCase;
-            this.PasswordHasNumbers = verification.HasNumbers;
-            this.PasswordHasSpecialChar = verification.HasSpecialChar;
+            try
+            {
+                var service = DependencyService.Get<IPasswordVerificationService>();
+                var verification = await service.Verify(Password);
+                this.PasswordHasEightLetters = verification.HasEightLetters;
+                this.PasswordHasCamelCase = verification.HasCamelCase;
+                this.PasswordHasNumbers = verification.HasNumbers;
+                this.PasswordHasSpecialChar = verification.HasSpecialChar;
+            }
+            catch (Exception)
+            {
+                // The flags keep their previous values, as when offline.
+            }
         }
         bool passwordhasspecialchar;
         public bool PasswordHasSpecialChar
@@ -409,7 +416,7 @@ namespace SolnoVio.ViewModels
                 UserDialogs.Instance.Alert("La contraseña no cumple con nuestras reglas de seguridad", "Atención", "Aceptar");
                 return;
             }
-            User cachedUser = Session.CurrentUser;
+            User cachedUser = JsonConvert.DeserializeObject<User>(JsonConvert.SerializeObject(Session.CurrentUser));
             cachedUser.nombre = textName;
             cachedUser.apPaterno = textLastName;
             cachedUser.apMaterno = textSecondLastName;
@@ -664,7 +671,11 @@ namespace SolnoVio.ViewModels
                         Session.Family = family.data;
                     }
                 }
-                catch { }
+                catch
+                {
+                    UserDialogs.Instance.HideLoading();
+                    UserDialogs.Instance.Toast(MelvetoException.NoConection.Message);
+                }
                 Session.CurrentUser = tempUser;
             }
             // The menu is given the URL directly, so it does not depend on the cache.
