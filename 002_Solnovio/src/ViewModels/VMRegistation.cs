@@ -341,7 +341,7 @@ namespace SolnoVio.ViewModels {
                 var resConsultaLogoB2B = await operServices.GetImageB2B(currentUser.requisitionId);
 
                 Console.WriteLine(JsonConvert.SerializeObject(resConsultaLogoB2B));
-                if (resConsultaLogoB2B.data["portal"]["brand"] != null)
+                if (resConsultaLogoB2B != null && resConsultaLogoB2B.success && resConsultaLogoB2B.data?["portal"]?["brand"] != null)
                 {
                     Console.WriteLine("1");
                     if (!string.IsNullOrEmpty((string)resConsultaLogoB2B.data["portal"]["brand"]["logo"]))
@@ -570,9 +570,9 @@ namespace SolnoVio.ViewModels {
                     };
                     await operServices.CandidatesRPM(requestAuditoria,currentUser.requisitionId);
                     var responseLog = await operServices.SignIn(requestLog);
-                    currentUser.membresiaId = (string)responseLog.data["membresiaId"];
+                    currentUser.membresiaId = (string)responseLog?.data?["membresiaId"];
                     Console.WriteLine(currentUser.membresiaId);
-                    currentUser.membresiaId = (string)responseLog.data["membresiaId"];
+                    currentUser.membresiaId = (string)responseLog?.data?["membresiaId"];
                     UserDialogs.Instance.HideLoading();
                 }
                 UserDialogs.Instance.HideLoading();
