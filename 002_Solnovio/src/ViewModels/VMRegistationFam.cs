@@ -484,7 +484,7 @@ namespace SolnoVio.ViewModels
                                 token = (string)serviceResult.data["token"],
                                 crmId = (string)serviceResult.data["crmId"],
                                 username = textUserName,
-                                email = textUserName + "@members.example",
+                                email = textUserName,
                                 nombre = textName,
                                 apPaterno = textLastName,
                                 apMaterno = textSecondLastName,
@@ -505,9 +505,8 @@ namespace SolnoVio.ViewModels
                         // this screen, so each successful send adds one entry.
                         Melveto.Session.PlansFam.Add(planSelectedUser);
 
-                        // planSelected is cleared after use, so a second successful send from this
-                        // screen would find it null when the new Plan is built.
-                        planSelected = null;
+                        // planSelected is kept after use, so a second successful send from this
+                        // screen can still build the new Plan from it.
                         // The backing field is set and the change is raised by hand, so the bound
                         // confirmation panel appears.
                         isVisibleSuccesLayout = true;
