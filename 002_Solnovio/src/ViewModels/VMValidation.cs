@@ -228,11 +228,22 @@ namespace SolnoVio.ViewModels {
             this.isloading = true;
 
             if (!isToggleCode) {
-                await ValidateEmail();
+                try {
+                    await ValidateEmail();
+                }
+                finally {
+                    UserDialogs.Instance.HideLoading();
+                    isloading = false;
+                }
             }
             else {
-                await ValidateEmailAndCode();
-                isloading = false;
+                try {
+                    await ValidateEmailAndCode();
+                }
+                finally {
+                    UserDialogs.Instance.HideLoading();
+                    isloading = false;
+                }
             }
         }
         #endregion
