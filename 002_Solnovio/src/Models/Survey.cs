@@ -56,11 +56,11 @@ namespace SolnoVio.Models
   /// <summary>
   /// Body of a save request: the answers under "respuestas".
   /// </summary>
-  public class r<T>
+  public class SurveyAnswersRequest<T>
   {
     public T respuestas { get; set; }
 
-    public r(T respuestas)
+    public SurveyAnswersRequest(T respuestas)
     {
       this.respuestas = respuestas;
     }

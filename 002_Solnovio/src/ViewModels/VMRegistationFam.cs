@@ -395,7 +395,7 @@ namespace SolnoVio.ViewModels
                 // UserRegistration reads. The email goes in both of the first two slots. The date
                 // is formatted as yyyy-MM-dd, e.g. 2001-03-09. Gender is sent as "M" for "Hombre"
                 // and "F" for anything else that passed the index check.
-                bi<
+                FamilyRegistrationRequest<
                     string,
                     string,
                     string,
@@ -413,7 +413,7 @@ namespace SolnoVio.ViewModels
                     string,
                     string
                     > userFam =
-                new bi<
+                new FamilyRegistrationRequest<
                         string,
                         string,
                         string,

@@ -381,7 +381,7 @@ namespace SolnoVio.Pages.HealthSurvey
                     // saves nothing and still moves on.
                     if (toSave.Count>0)
                     {
-                        var respHra = new r<List<RespuestaHRA>>(toSave);
+                        var respHra = new SurveyAnswersRequest<List<RespuestaHRA>>(toSave);
                         var result3 = await operServices.setSurveyRespuestaSave(respHra);
                         if (!result3.success)
                         {
@@ -390,7 +390,7 @@ namespace SolnoVio.Pages.HealthSurvey
                     }
                     if (subRespuesta.Count > 0)
                     {
-                        var subResp = new r<List<SubRespuesta>>(subRespuesta);
+                        var subResp = new SurveyAnswersRequest<List<SubRespuesta>>(subRespuesta);
                         var resp3 = await operServices.setSurveyRespuestaSave(subResp); //Guardamos las resp del usiario, solo subs
                         if(!resp3.success)
                         {

@@ -4,7 +4,7 @@ namespace SolnoVio.Models
   /// Registration body of a family member: the sixteen values in the order of the constructor,
   /// sent under the names the register endpoint reads.
   /// </summary>
-  public class bi<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16>
+  public class FamilyRegistrationRequest<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, T11, T12, T13, T14, T15, T16>
   {
     public T1 username { get; set; }
     public T2 email { get; set; }
@@ -23,7 +23,7 @@ namespace SolnoVio.Models
     public T15 address { get; set; }
     public T16 codepost { get; set; }
 
-    public bi(T1 username, T2 email, T3 nombre, T4 apPaterno, T5 apMaterno, T6 fechaNac, T7 telefono, T8 genero,
+    public FamilyRegistrationRequest(T1 username, T2 email, T3 nombre, T4 apPaterno, T5 apMaterno, T6 fechaNac, T7 telefono, T8 genero,
       T9 password, T10 token, T11 country, T12 state, T13 city, T14 colony, T15 address, T16 codepost)
     {
       this.username = username;
