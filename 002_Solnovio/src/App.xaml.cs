@@ -20,8 +20,8 @@ namespace SolnoVio
     {
         public const string AppVersion = "1.1.0";
         public static int DebugMode;
-        public static int DefaultDebugMode = 2;
-        public static int DefaultReleaseMode = 2;
+        public static int DefaultDebugMode = Helpers.DebugMode.PRODUCCION;
+        public static int DefaultReleaseMode = Helpers.DebugMode.PRODUCCION;
 
         const string DEV_Conversation_key = "YOUR_DEV_CONVERSATION_KEY";
         const string UAT_Conversation_key = "YOUR_UAT_CONVERSATION_KEY";
@@ -40,11 +40,11 @@ namespace SolnoVio
             {
                 switch (DebugMode)
                 {
-                    case 0:
+                    case Helpers.DebugMode.DEV:
                         return DEV_Conversation_key;
-                    case 1:
+                    case Helpers.DebugMode.UAT:
                         return UAT_Conversation_key;
-                    case 2:
+                    case Helpers.DebugMode.PRODUCCION:
                         return PROD_Conversation_key;
                 }
                 return DEV_Conversation_key;
@@ -57,11 +57,11 @@ namespace SolnoVio
             {
                 switch (DebugMode)
                 {
-                    case 0:
+                    case Helpers.DebugMode.DEV:
                         return DEV_BitrixApi_key;
-                    case 1:
+                    case Helpers.DebugMode.UAT:
                         return UAT_BitrixApi_key;
-                    case 2:
+                    case Helpers.DebugMode.PRODUCCION:
                         return PROD_BitrixApi_key;
                 }
                 return DEV_BitrixApi_key;
