@@ -266,16 +266,16 @@ namespace SolnoVio.Pages.Payments
         static void KeyEspecialPressLimiter(object sender, TextChangedEventArgs e)
         {
             var regexPattern = new System.Text.RegularExpressions.Regex(@"[^0-9/]");
-            var entryxd = sender as Entry;
-            int pos = entryxd.CursorPosition;
-            if (entryxd.Text == null)
+            var entry = sender as Entry;
+            int pos = entry.CursorPosition;
+            if (entry.Text == null)
                 return;
-            var txt = System.Text.RegularExpressions.Regex.Replace (entryxd.Text, regexPattern.ToString(), String.Empty);
-            if (txt.Length != entryxd.Text.Length)
+            var txt = System.Text.RegularExpressions.Regex.Replace (entry.Text, regexPattern.ToString(), String.Empty);
+            if (txt.Length != entry.Text.Length)
             {
                 bind.TextExpiration = txt;
             }
-            entryxd.CursorPosition = pos;
+            entry.CursorPosition = pos;
         }
     }
 }
