@@ -144,7 +144,7 @@ namespace SolnoVio.Implementations
                     // The text is rewritten only when the parsed form differs in length. "007"
                     // becomes "7", and "1-2" becomes "12".
                     if (aux.ToString().Length != name.Text.Length)
-                        name.Text = Convert.ToInt32(aux).ToString();
+                        name.Text = aux.ToString();
                 }
             }
         }
@@ -201,7 +201,7 @@ namespace SolnoVio.Implementations
         {
             Regex rgx = new Regex("[^a-zA-Z0-9._@-]");
             var entry = sender as Entry;
-            int cursorPosition = (sender as Entry).CursorPosition;
+            int cursorPosition = entry.CursorPosition;
             if (entry.Text == null)
                 return;
             var finalText = Regex.Replace(entry.Text, rgx.ToString(), string.Empty);
@@ -219,7 +219,7 @@ namespace SolnoVio.Implementations
         {
             Regex rgx = new Regex("[^a-zA-Z0-9]");
             var entry = sender as Entry;
-            int cursorPosition = (sender as Entry).CursorPosition;
+            int cursorPosition = entry.CursorPosition;
             if (entry.Text == null)
                 return;
             var finalText = Regex.Replace(entry.Text, rgx.ToString(), string.Empty);
@@ -235,7 +235,7 @@ namespace SolnoVio.Implementations
         {
             Regex rgx = new Regex("[^0-9]");
             var entry = sender as Entry;
-            int cursorPosition = (sender as Entry).CursorPosition;
+            int cursorPosition = entry.CursorPosition;
             if (entry.Text == null)
                 return;
             var finalText = Regex.Replace(entry.Text, rgx.ToString(), string.Empty);

@@ -354,9 +354,7 @@ namespace SolnoVio.Pages.Family
 
                 if (result.data != null)
                 {
-                    String pegaTest;
-                    pegaTest = "fam-data:" + result.data;
-                    Console.WriteLine(pegaTest);
+                    Console.WriteLine("fam-data:" + result.data);
                 }
             }
         }

@@ -496,7 +496,6 @@ namespace SolnoVio.ViewModels.Payments
                                              expiryYear = TextYear,
                                              cardHolderName = data.HolderName
                                            };
-                                         CreditCard responseCreditCard = newCreditCard;
 
                                         
                                          textCard = "";
@@ -522,7 +521,7 @@ namespace SolnoVio.ViewModels.Payments
                                         
                                          List<UserOnCar> users = new List<UserOnCar>();
                                         
-                                         Session.CurrentUser.currentCard = responseCreditCard;
+                                         Session.CurrentUser.currentCard = newCreditCard;
                             
                                             User user2 = Session.CurrentUser;
 
