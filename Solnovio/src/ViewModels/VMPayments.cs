@@ -464,13 +464,13 @@ namespace SolnoVio.ViewModels
             // True when the card has already expired. The year is compared as two digits, so
             // today.Year - 2000 turns 2025 into 25. In March 2025, year "25" with month "02" is
             // rejected, but "25" with "03" is accepted because the month test is strict.
-            // Non-numeric month or year text is rejected before Convert.ToInt32 runs.
-            if (!int.TryParse(textYear, out _) || !int.TryParse(textMonth, out _))
+            // Non-numeric month or year text is rejected first.
+            if (!int.TryParse(textYear, out int year) || !int.TryParse(textMonth, out int month))
             {
                 UserDialogs.Instance.Toast("La fecha de expiración es incorrecta.");
                 return;
             }
-            var validExpirationDate = (today.Year - 2000 > Convert.ToInt32(textYear) || ((today.Month > Convert.ToInt32(textMonth)) && (today.Year - 2000) == Convert.ToInt32(textYear)));
+            var validExpirationDate = (today.Year - 2000 > year || ((today.Month > month) && (today.Year - 2000) == year));
             if (validExpirationDate)
             {
                 UserDialogs.Instance.Toast("La fecha de expiración no puede ser menor a la fecha actual.");

@@ -227,23 +227,17 @@ namespace SolnoVio.ViewModels {
             }
             this.isloading = true;
 
-            if (!isToggleCode) {
-                try {
+            try {
+                if (!isToggleCode) {
                     await ValidateEmail();
                 }
-                finally {
-                    UserDialogs.Instance.HideLoading();
-                    isloading = false;
-                }
-            }
-            else {
-                try {
+                else {
                     await ValidateEmailAndCode();
                 }
-                finally {
-                    UserDialogs.Instance.HideLoading();
-                    isloading = false;
-                }
+            }
+            finally {
+                UserDialogs.Instance.HideLoading();
+                isloading = false;
             }
         }
         #endregion

@@ -320,7 +320,7 @@ namespace SolnoVio.Pages.Settings
                 // valor while the UI reads enabled.
                 config.enabled = s.IsToggled;
                 config.valor = config.enabled ? "true" : "false";
-                await saveConfigAsync(config);
+                await saveConfig(config);
                 UserDialogs.Instance.HideLoading();
             };
 
@@ -334,11 +334,7 @@ namespace SolnoVio.Pages.Settings
         /// The exists flag decides whether the server record is updated or created, so it must
         /// reflect whether the user already has a stored value for this configId.
         /// </summary>
-        private async void saveConfig(Config config){
-            await saveConfigAsync(config);
-        }
-
-        private async Task saveConfigAsync(Config config){
+        private async Task saveConfig(Config config){
             if (config.exists){
                 await operServices.UpdateUserConfig(config);
             }else{
