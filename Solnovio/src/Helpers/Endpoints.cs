@@ -308,7 +308,7 @@ namespace SolnoVio.Helpers
         /// Password goes in {0} and username in {1}, the reverse of the order they appear in the
         /// text.
         /// </summary>
-        public static readonly string EthAdminAuthUri = $"{EhtHost}oauth/token?password={{0}}&username={{1}}&grant_type=password";
+        public static readonly string EthAdminAuthUri = $"{EhtHost}oauth/token";
         public static readonly string EthRegisterPatientUri = $"{EhtHost}anonymous/patients";
         public static readonly string EhtUserUri = $"{EhtR}rest/principal";
         public static readonly string EhtUserDetailsUri = $"{EhtR}rest/patient/{{0}}/profile/details";

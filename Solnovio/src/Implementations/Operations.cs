@@ -224,10 +224,15 @@ namespace SolnoVio.Implementations
 
         public Task<OperResult<JObject>> LoginEhtAdmin()
         {
+            var request = new[] {
+                        new KeyValuePair<string, string>("password", Endpoints.AdminPassword),
+                        new KeyValuePair<string, string>("username", Endpoints.AdminUsername),
+                        new KeyValuePair<string, string>("grant_type", "password")
+                    };
             var header = new Dictionary<string, string>();
             header.Add("Content-Type", "application/x-www-form-urlencoded");
             
-            return new ServicesFactory().FactoryService<JObject>(string.Format(Endpoints.EthAdminAuthUri, Endpoints.AdminPassword, Endpoints.AdminUsername), HttpMethod.Post, null, true, header);
+            return new ServicesFactory().FactoryService<JObject>(Endpoints.EthAdminAuthUri, HttpMethod.Post, request, true, header);
         }
 
         public Task<OperResult<Consultations>> GetConsultations(string idEht)

@@ -162,7 +162,7 @@ namespace SolnoVio.ViewModels
             {
                 case Device.iOS:
                     {
-                        appId = "your_id";
+                        appId = "1436662009";
                         // The query separators are written as the HTML entity for an ampersand
                         // inside the URL string itself.
                         url = $"itms-apps://itunes.apple.com/WebObjects/MZStore.woa/wa/viewContentsUserReviews?id={appId}&amp;onlyLatestVersion=true&amp;pageNumber=0&amp;sortOrdering=1&amp;type=Purple+Software";
