@@ -305,8 +305,7 @@ namespace SolnoVio.Helpers
         /// </summary>
         public static readonly string membershipCodeBarUri = "https://barcode.tec-it.com/barcode.ashx?data={0}&code=Code128&dpi=96&dataseparator=%27%20alt=%27Barcode%20Generator%20TEC-IT%27";
         /// <summary>
-        /// Password goes in {0} and username in {1}, the reverse of the order they appear in the
-        /// text.
+        /// The password, username and grant type go as form fields in the body, not in the URL.
         /// </summary>
         public static readonly string EthAdminAuthUri = $"{EhtHost}oauth/token";
         public static readonly string EthRegisterPatientUri = $"{EhtHost}anonymous/patients";
